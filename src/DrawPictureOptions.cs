@@ -23,10 +23,10 @@ namespace fenvavik.utils
 		private System.Drawing.Color selectionColor2;
 		private float selectionGradientAngle;
 		/// <summary>
-		/// Area the selection gradient spans; it starts empty until a drawer sets it before filling
-		/// a selection.
+		/// Area the selection gradient spans; it starts as a unit square, since a gradient brush
+		/// cannot span an empty area, until a drawer sets it before filling a selection.
 		/// </summary>
-		private RectangleF selectionGradientRectangle;
+		private RectangleF selectionGradientRectangle = new RectangleF(0, 0, 1, 1);
 		private System.Drawing.Color selectedBackTextColor;
 		private System.Drawing.SolidBrush selectionTextBrush;
 		private System.Drawing.Color selectedLineColor;

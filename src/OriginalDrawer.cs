@@ -36,7 +36,7 @@ namespace fenvavik.utils
 
 		public OriginalDrawer()
         {
-            noImage = (Bitmap)Image.FromStream(Assembly.GetExecutingAssembly().GetManifestResourceStream("fenvavik.utils.Pics.waikiki.png"));
+            noImage = (Bitmap)System.Drawing.Image.FromStream(Assembly.GetExecutingAssembly().GetManifestResourceStream("fenvavik.utils.Pics.waikiki.png"));
         }
 
         public Color BackColor

@@ -2,7 +2,6 @@ using System;
 using Infragistics.Win.UltraWinTree;
 using System.Windows.Forms;
 using System.Drawing;
-using ThumbDBLib;
 
 
 namespace fenvavik.utils
@@ -843,7 +842,7 @@ namespace fenvavik.utils
 				treeControl.TreeFont = value;
 			}
 		}
-		public Image AppTreeNormalNodeImageIndex
+		public System.Drawing.Image AppTreeNormalNodeImageIndex
 		{
 			set
 			{
@@ -866,7 +865,7 @@ namespace fenvavik.utils
 				treeControl.NormalNodeAppearance.BackColor = value;
 			}
 		}
-		public Image AppTreeExpandedNodeImageIndex
+		public System.Drawing.Image AppTreeExpandedNodeImageIndex
 		{
 			set
 			{
@@ -887,7 +886,7 @@ namespace fenvavik.utils
 				treeControl.ExpandedNodeAppearance.BackColor = value;
 			}
 		}
-		public Image AppTreeSelectedNodeImageIndex
+		public System.Drawing.Image AppTreeSelectedNodeImageIndex
 		{
 			set
 			{
@@ -908,7 +907,7 @@ namespace fenvavik.utils
 				treeControl.SelectedNodeAppearance.BackColor = value;
 			}
 		}
-		public Image AppTreeHoverNodeImageIndex
+		public System.Drawing.Image AppTreeHoverNodeImageIndex
 		{
 			set
 			{

@@ -3,7 +3,6 @@ using System.Drawing.Design;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Runtime.ConstrainedExecution;
-using fenvavik.ImageEditing;
 using fenvavik;
 
 

@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Drawing;
 
 using fenvavik.utils.FileManagement;
+using DriveType = fenvavik.utils.FileManagement.DriveType;
 using fenvavik.CommonControls;
 
 using Infragistics.Win.UltraWinTree;
@@ -332,7 +333,7 @@ namespace fenvavik.utils
 			form.OnButtonRight2Click = this.Right2Click;
 
 			form.treeControl.AfterSelectNode += new AfterNodeSelectEventHandler(treeControl_AfterSelectNode);
-			form.treeControl.TreeMouseUp += new OnTreeMouseUp(this.treeControl_TreeMouseUp);
+			form.treeControl.TreeMouseUp += new SelectPicturesBrowser.OnTreeMouseUp(this.treeControl_TreeMouseUp);
 
 			form.selectPicturesViewControl1.OnSelectedChanged += new SelectedChanged(this.selectPicturesViewControl1_OnSelectedChanged);
 			form.selectPicturesViewControl1.OnProgress += new Progress(this.selectPicturesViewControl1_OnProgress);
@@ -362,7 +363,7 @@ namespace fenvavik.utils
 			form.OnButtonRight1Click = this.Right1Click;
 			form.OnButtonRight2Click = this.Right2Click;
 			form.treeControl.AfterSelectNode += new AfterNodeSelectEventHandler(treeControl_AfterSelectNode);
-			form.treeControl.TreeMouseUp += new OnTreeMouseUp(this.treeControl_TreeMouseUp);
+			form.treeControl.TreeMouseUp += new SelectPicturesBrowser.OnTreeMouseUp(this.treeControl_TreeMouseUp);
 
 			form.selectPicturesViewControl1.OnSelectedChanged += new SelectedChanged(this.selectPicturesViewControl1_OnSelectedChanged);
 			form.selectPicturesViewControl1.OnProgress += new Progress(this.selectPicturesViewControl1_OnProgress);

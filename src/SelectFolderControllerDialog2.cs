@@ -307,7 +307,7 @@ namespace fenvavik.utils
 			form.OnButtonRight1Click = new System.EventHandler(Right1Click);
 			form.OnButtonRight2Click = new System.EventHandler(Right2Click);
 			form.treeControl.AfterSelectNode += new AfterNodeSelectEventHandler(treeControl_AfterSelectNode);
-			form.treeControl.TreeMouseUp += new fenvavik.CommonControls.OnTreeMouseUp(treeControl_TreeMouseUp);
+			form.treeControl.TreeMouseUp += new SelectPicturesBrowser.OnTreeMouseUp(treeControl_TreeMouseUp);
 			form.selectPicturesViewControl1.OnSelectedChanged += new SelectedChanged(selectPicturesViewControl1_OnSelectedChanged);
             form.selectPicturesViewControl1.OnProgress += new Progress(selectPicturesViewControl1_OnProgress);
 			form.selectPicturesViewControl1.OnAllPicturesLoaded += new EventHandler(selectPicturesViewControl1_OnAllPicturesLoaded);
@@ -347,7 +347,7 @@ namespace fenvavik.utils
 			form.OnButtonRight1Click = new System.EventHandler(Right1Click);
 			form.OnButtonRight2Click = new System.EventHandler(Right2Click);
 			form.treeControl.AfterSelectNode += new AfterNodeSelectEventHandler(treeControl_AfterSelectNode);
-			form.treeControl.TreeMouseUp += new fenvavik.CommonControls.OnTreeMouseUp(treeControl_TreeMouseUp);
+			form.treeControl.TreeMouseUp += new SelectPicturesBrowser.OnTreeMouseUp(treeControl_TreeMouseUp);
 			form.selectPicturesViewControl1.OnSelectedChanged += new SelectedChanged(selectPicturesViewControl1_OnSelectedChanged);
             form.selectPicturesViewControl1.OnProgress += new Progress(selectPicturesViewControl1_OnProgress);
 			form.selectPicturesViewControl1.OnAllPicturesLoaded += new EventHandler(selectPicturesViewControl1_OnAllPicturesLoaded);
@@ -386,7 +386,7 @@ namespace fenvavik.utils
 			form.OnButtonRight1Click = new System.EventHandler(Right1Click);
 			form.OnButtonRight2Click = new System.EventHandler(Right2Click);
 			form.treeControl.AfterSelectNode += new AfterNodeSelectEventHandler(treeControl_AfterSelectNode);
-			form.treeControl.TreeMouseUp += new fenvavik.CommonControls.OnTreeMouseUp(treeControl_TreeMouseUp);
+			form.treeControl.TreeMouseUp += new SelectPicturesBrowser.OnTreeMouseUp(treeControl_TreeMouseUp);
 			form.selectPicturesViewControl1.OnSelectedChanged += new SelectedChanged(selectPicturesViewControl1_OnSelectedChanged);
             form.selectPicturesViewControl1.OnProgress += new Progress(selectPicturesViewControl1_OnProgress);
 
@@ -592,7 +592,7 @@ namespace fenvavik.utils
 
 				switch (unit.Type)
 				{
-					case DriveType.Fixed:
+					case DriveType.FixedDisk:
 						AddAndPersonalizeNode(myPCNode,nodeKey,nodeText,AppTreeLocalDisk,false);
 						break;
 					// RAM drives are recorded in "units" but get no tree node.
@@ -601,7 +601,7 @@ namespace fenvavik.utils
 					case DriveType.Removable:
 						AddAndPersonalizeNode(myPCNode,nodeKey,nodeText,AppTreeRemovableUnit,false);
 						break;
-					case DriveType.CdRom:
+					case DriveType.CDROM:
 						AddAndPersonalizeNode(myPCNode,nodeKey,nodeText,AppTreeCDUnit,false);
 						break;
 					case DriveType.Network:
@@ -659,7 +659,7 @@ namespace fenvavik.utils
 
 					switch (unit.Type)
 					{
-						case DriveType.Fixed:
+						case DriveType.FixedDisk:
 							AddAndPersonalizeNode(myPCNode,nodeKey,nodeText,AppTreeLocalDisk,false);
 							break;
 						case DriveType.Ram:
@@ -667,7 +667,7 @@ namespace fenvavik.utils
 						case DriveType.Removable:
 							AddAndPersonalizeNode(myPCNode,nodeKey,nodeText,AppTreeRemovableUnit,false);
 							break;
-						case DriveType.CdRom:
+						case DriveType.CDROM:
 							AddAndPersonalizeNode(myPCNode,nodeKey,nodeText,AppTreeCDUnit,false);
 							break;
 						case DriveType.Network:

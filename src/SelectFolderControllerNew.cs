@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 using System.Reflection;
-using fenvavik.pa.model;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTree;
@@ -14,7 +13,6 @@ using fenvavik.ViewInterfaces;
 using fenvavik.CommonControls;
 using fenvavik.utils.FileManagement;
 using Leadtools;
-using Leadtools.Codecs;
 
 namespace fenvavik.utils
 {
@@ -409,7 +407,7 @@ namespace fenvavik.utils
 		/// the root nodes use LocaleDesktop and the tree icons. units is created before LoadRoot,
 		/// which clears and fills it.
 		/// </summary>
-		public SelectFolderControllerNew(string imagesBasePath, string pathCodecs, SelectFolderLocalizationNew sfl, SelectFolderAppearance sfapp, SelectPicturesSelectionMode mode)
+		public SelectFolderControllerNew(string imagesBasePath, string pathCodecs, SelectFolderLocalizationNew sfl, SelectFolderAppearanceNew sfapp, SelectPicturesSelectionMode mode)
 		{
 			form = new SelectFolderControlNew();
 			form.PathCodecs = pathCodecs;
@@ -440,7 +438,7 @@ namespace fenvavik.utils
 		/// Same setup as above, with an extension filter. Extensions is applied after Appearance
 		/// and before any folder is listed.
 		/// </summary>
-		public SelectFolderControllerNew(string imagesBasePath, string pathCodecs, SelectFolderLocalizationNew sfl, SelectFolderAppearance sfapp, SelectPicturesSelectionMode mode, string[] allowedExtensionList)
+		public SelectFolderControllerNew(string imagesBasePath, string pathCodecs, SelectFolderLocalizationNew sfl, SelectFolderAppearanceNew sfapp, SelectPicturesSelectionMode mode, string[] allowedExtensionList)
 		{
 			form = new SelectFolderControlNew();
 			form.PathCodecs = pathCodecs;
@@ -764,16 +762,16 @@ namespace fenvavik.utils
 
 				switch(u.Type)
 				{
-					case FileManagement.DriveType.FIXED_DISK:
+					case FileManagement.DriveType.FixedDisk:
 						AddAndPersonalizeNode(mypc, driveLetter, description, AppTreeLocalDisk, false);
 						break;
-					case FileManagement.DriveType.CD_ROM:
+					case FileManagement.DriveType.CDROM:
 						AddAndPersonalizeNode(mypc, driveLetter, description, AppTreeCDUnit, false);
 						break;
-					case FileManagement.DriveType.NETWORK:
+					case FileManagement.DriveType.Network:
 						AddAndPersonalizeNode(mypc, driveLetter, description, AppTreeNetworkUnit, false);
 						break;
-					case FileManagement.DriveType.REMOVABLE:
+					case FileManagement.DriveType.Removable:
 						AddAndPersonalizeNode(mypc, driveLetter, description, AppTreeRemovableUnit, false);
 						break;
 					default: break;
@@ -868,16 +866,16 @@ namespace fenvavik.utils
 
 					switch(u.Type)
 					{
-						case FileManagement.DriveType.FIXED_DISK:
+						case FileManagement.DriveType.FixedDisk:
 							AddAndPersonalizeNode(mypc, driveLetter, description, AppTreeLocalDisk, false);
 							break;
-						case FileManagement.DriveType.CD_ROM:
+						case FileManagement.DriveType.CDROM:
 							AddAndPersonalizeNode(mypc, driveLetter, description, AppTreeCDUnit, false);
 							break;
-						case FileManagement.DriveType.NETWORK:
+						case FileManagement.DriveType.Network:
 							AddAndPersonalizeNode(mypc, driveLetter, description, AppTreeNetworkUnit, false);
 							break;
-						case FileManagement.DriveType.REMOVABLE:
+						case FileManagement.DriveType.Removable:
 							AddAndPersonalizeNode(mypc, driveLetter, description, AppTreeRemovableUnit, false);
 							break;
 						default: break;

@@ -228,19 +228,20 @@ namespace fenvavik.utils
             for (int i = 0; i < numInfos && !end; i++)
             {
                 // Derives the folder's Thumbs.db path by replacing the file name inside the full
-                // path; lower-casing makes it a stable key in buffThumbDB, so each folder's cache
-                // is opened once per run. If the name also appears in a folder name, every
-                // occurrence is replaced.
-                string pathFolder = infos[i].OriginalName.Replace(infos[i].Name, "Thumbs.db").ToLower();
+                // path; the lower-cased path is a stable key in buffThumbDB, so each folder's cache
+                // is opened once per run, while the file itself is looked up by its real path. If
+                // the name also appears in a folder name, every occurrence is replaced.
+                string thumbsPath = infos[i].OriginalName.Replace(infos[i].Name, "Thumbs.db");
+                string pathFolder = thumbsPath.ToLower();
 
                 ThumbDB tt = null;
 
 
                 if (!buffThumbDB.ContainsKey(pathFolder))
                 {
-                    if (System.IO.File.Exists(pathFolder))
+                    if (System.IO.File.Exists(thumbsPath))
                     {
-                        tt = new ThumbDB(pathFolder);
+                        tt = new ThumbDB(thumbsPath);
                         buffThumbDB.Add(pathFolder, tt);
                     }
                     else

@@ -218,7 +218,7 @@ namespace fenvavik.utils
 				return;
 			}
 			Graphics g = pevent.Graphics;
-			Image img = BackgroundImage; 
+			System.Drawing.Image img = BackgroundImage; 
 			g.Clear(BackColor); 
 			switch(this.backStyle)
 			{

@@ -130,6 +130,8 @@ namespace fenvavik.utils
 			// needs.
 			this.AppNormalPictureLineColor = Color.HotPink;
 			this.AppNoPictureTextColor = Color.Black;
+			// The drawers write the picture names in the options' font.
+			this.pictureOptions.InfoTextFont = this.infoTextFont;
 
 			//Inicialitzem els camps de txt y el seu format
 			this.format.Alignment = StringAlignment.Center;
@@ -376,6 +378,56 @@ namespace fenvavik.utils
 			
 		}
 
+		protected override void OnMouseDown(MouseEventArgs e)
+		{
+			base.OnMouseDown (e);
+
+			// A left press starts a drag rectangle, anchored in content coordinates so that it
+			// stays put while the grid scrolls.
+			if (e.Button == MouseButtons.Left && this.allowSelectDrag && this.files != null)
+			{
+				this.startPoint = new Point(e.X, e.Y + this.offSet);
+				this.selectRect = new Rectangle(this.startPoint, Size.Empty);
+				this.selecting = true;
+			}
+		}
+
+		protected override void OnMouseMove(MouseEventArgs e)
+		{
+			base.OnMouseMove (e);
+
+			if (this.selecting && e.Button == MouseButtons.Left)
+			{
+				Point current = new Point(e.X, e.Y + this.offSet);
+				this.selectRect = new Rectangle(Math.Min(startPoint.X, current.X), Math.Min(startPoint.Y, current.Y),
+					Math.Abs(current.X - startPoint.X), Math.Abs(current.Y - startPoint.Y));
+
+				// Past the top or bottom edge the grid scrolls on a timer until the pointer comes
+				// back or the button is released; the timer hands each step to the UI thread.
+				if ((e.Y < 0 || e.Y > base.Height) && vScrollBar1.Enabled)
+				{
+					if (timer == null)
+					{
+						timer = new System.Threading.Timer(delegate(object amount)
+						{
+							this.BeginInvoke(new WaitCallback(this.scrollAmount), amount);
+						}, (e.Y < 0) ? -pixelsDelta : pixelsDelta, 0, 100);
+					}
+				}
+				else if (timer != null)
+				{
+					timer.Dispose();
+					timer = null;
+				}
+				this.Refresh();
+			}
+			else if (!this.imDraging)
+			{
+				this.imOver = this.isOverImage(e.X, e.Y);
+				this.Cursor = this.imOver ? this.myHandCursor : System.Windows.Forms.Cursors.Arrow;
+			}
+		}
+
 		protected override void OnMouseUp(MouseEventArgs e)
 		{
 			this.imDraging = false;
@@ -388,7 +440,7 @@ namespace fenvavik.utils
 				timer=null;
 			}
 
-			if (this.selectionMode == SelectPicturesSelectionMode.NoSelect)
+			if (this.selectionMode == SelectPicturesSelectionMode.NoSelection)
 			{
 				return;
 			}
@@ -677,12 +729,12 @@ namespace fenvavik.utils
 			{
 				this.selectionMode = value;
 				// Rectangle drag is allowed in every mode except SingleSelectOneFolder and
-				// NoSelect.
+				// NoSelection.
 				if (this.selectionMode != SelectPicturesSelectionMode.SingleSelectOneFolder)
 				{
 					this.allowSelectDrag=true;
 				}
-				if (this.selectionMode == SelectPicturesSelectionMode.NoSelect)
+				if (this.selectionMode == SelectPicturesSelectionMode.NoSelection)
 				{
 					this.allowSelectDrag=false;
 				}
@@ -874,6 +926,8 @@ namespace fenvavik.utils
 			{
 				this.infoTextColor = value;
 				this.infoTextBrush = new SolidBrush(Color.Black);
+				// The drawers write the picture names with the options' colour.
+				this.pictureOptions.InfoTextColor = value;
 			}
 		}
 		public Color AppBackSelectionColor
