@@ -652,7 +652,7 @@ namespace fenvavik.utils
 		{
 			set
 			{
-				infoPanel1.ForeColor = value;
+				infoPanel1.TitleColor = value;
 			}
 		}
 		public System.Drawing.Font AppInfoPanelTitleFont
@@ -663,7 +663,7 @@ namespace fenvavik.utils
 		{
 			set
 			{
-				infoPanel1.ForeColor = value;
+				infoPanel1.ContentColor = value;
 			}
 		}
 		public System.Drawing.Font AppInfoPanelContentFont

@@ -19,7 +19,8 @@ namespace fenvavik
 
 		public SerializableFont(Font font)
 		{
-			this.name = font.Name;
+			// OriginalFontName keeps the family asked for when the system substituted another one.
+			this.name = font.OriginalFontName ?? font.Name;
 			this.size = font.SizeInPoints;
 			this.style = font.Style;
 		}

@@ -72,21 +72,24 @@ namespace fenvavik.CommonControls
 			set
 			{
 				this.pathToImagesFolder = value;
-				this.frame = null;
-				if (value != null && Directory.Exists(value))
-				{
-					Image[] images = new Image[frameNames.Length];
-					for (int i = 0; i < frameNames.Length; i++)
-					{
-						string file = Path.Combine(value, frameNames[i] + ".png");
-						if (!File.Exists(file))
-							return;
-						images[i] = Image.FromFile(file);
-					}
-					this.frame = images;
-				}
+				this.frame = LoadFrame(value);
 				this.Invalidate();
 			}
+		}
+
+		/// <summary>
+		/// The eight frame images of a folder, or null when the folder or any image is missing.
+		/// </summary>
+		private static Image[] LoadFrame(string folder)
+		{
+			if (folder == null || !Directory.Exists(folder))
+				return null;
+			foreach (string name in frameNames)
+			{
+				if (!File.Exists(Path.Combine(folder, name + ".png")))
+					return null;
+			}
+			return Array.ConvertAll(frameNames, name => Image.FromFile(Path.Combine(folder, name + ".png")));
 		}
 
 		protected override void OnPaint(PaintEventArgs e)

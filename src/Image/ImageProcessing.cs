@@ -109,13 +109,13 @@ namespace fenvavik.utils.Image
 		}
 
 		/// <summary>
-		/// Decodes the picture and scales it to fit a square of width pixels, keeping its shape.
+		/// Decodes the picture and scales it down to fit a square of width pixels, keeping its shape.
 		/// </summary>
 		public Bitmap GenerateBitmapThumbnail(string path, int width)
 		{
 			using (System.Drawing.Image img = System.Drawing.Image.FromFile(path))
 			{
-				double scale = Math.Min((double)width / img.Width, (double)width / img.Height);
+				double scale = Math.Min(1, Math.Min((double)width / img.Width, (double)width / img.Height));
 				return new Bitmap(img, Math.Max(1, (int)(img.Width * scale)), Math.Max(1, (int)(img.Height * scale)));
 			}
 		}
