@@ -41,6 +41,7 @@ namespace fenvavik.utils.Tests
 			Assert.Equal("3", form.selectPicturesImageList1.label2.Text);
 			Assert.Equal(folder, controller.LastSelectedPath);
 			controller.Reset();
+			form.Dispose();
 		}
 
 		[Fact]
