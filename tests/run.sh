@@ -9,4 +9,4 @@ dotnet build tests/Tests.csproj -nologo -v q
 home="$(mktemp -d)"
 mkdir -p "$home/Desktop"
 HOME="$home" xvfb-run -a mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
-	tests/bin/Debug/net48/Tests.dll -parallel none
+	tests/bin/Debug/net48/Tests.dll -parallel none -noshadow
