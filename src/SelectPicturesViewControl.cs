@@ -1389,6 +1389,12 @@ namespace fenvavik.utils
 
 		private void infoLoader_SomePicturesLoaded(object sender, EventArgs e)
 		{
+			// The loader raises its events on its own thread; each is handed to the UI thread.
+			if (this.InvokeRequired)
+			{
+				this.BeginInvoke(new EventHandler(this.infoLoader_SomePicturesLoaded), new object[] { sender, e });
+				return;
+			}
 			// Pending messages are pumped around the repaint so input keeps being handled while
 			// thumbnails arrive.
 			Application.DoEvents();
@@ -1397,6 +1403,11 @@ namespace fenvavik.utils
 		}
 		private void infoLoader_OnProgress(int percent)
 		{
+			if (this.InvokeRequired)
+			{
+				this.BeginInvoke(new Progress(this.infoLoader_OnProgress), new object[] { percent });
+				return;
+			}
 			if (this.OnProgress!=null)
 			{
 				this.OnProgress(percent);
@@ -1404,6 +1415,11 @@ namespace fenvavik.utils
 		}
 		private void infoLoader_AllPicturesLoaded(object sender, EventArgs e)
 		{
+			if (this.InvokeRequired)
+			{
+				this.BeginInvoke(new EventHandler(this.infoLoader_AllPicturesLoaded), new object[] { sender, e });
+				return;
+			}
 			if (this.OnAllPicturesLoaded!=null)
 			{
 				this.OnAllPicturesLoaded(this,new EventArgs());
