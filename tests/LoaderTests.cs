@@ -44,11 +44,12 @@ namespace fenvavik.utils.Tests
 			Support.Picture(Path.Combine(folder, "plain.png"), 64, 48, Color.Red, ImageFormat.Png);
 			File.WriteAllText(Path.Combine(folder, "notes.txt"), "not a picture");
 			File.WriteAllBytes(Path.Combine(folder, "broken.jpg"), new byte[] { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3 });
+			ExifJpeg.Create(Path.Combine(folder, "turned.jpg"), 320, 240, 6);
 			List<int> progress = new List<int>();
 
-			ImageDisplayInfo[] infos = Load(folder, new[] { "camera.jpg", "plain.png", "notes.txt", "broken.jpg" }, 112, progress);
+			ImageDisplayInfo[] infos = Load(folder, new[] { "camera.jpg", "plain.png", "notes.txt", "broken.jpg", "turned.jpg" }, 112, progress);
 
-			Assert.Equal(new[] { 25, 50, 75, 100 }, progress);
+			Assert.Equal(new[] { 20, 40, 60, 80, 100 }, progress);
 			ImageDisplayInfo camera = infos[0];
 			Assert.Equal(new Size(320, 240), new Size(camera.Width, camera.Height));
 			Assert.Equal(new DateTime(2004, 5, 6, 7, 8, 9), camera.Date);
@@ -78,6 +79,11 @@ namespace fenvavik.utils.Tests
 				Assert.Equal(new Size(32, 32), other.Bitmap.Size);
 				Assert.Equal(Color.Black.ToArgb(), other.Bitmap.GetPixel(5, 5).ToArgb());
 			}
+
+			// A picture taken upright: its landscape thumbnail is turned to match it.
+			ImageDisplayInfo turned = infos[4];
+			Assert.Equal(new Size(240, 320), new Size(turned.Width, turned.Height));
+			Assert.Equal(new Size(30, 40), turned.Bitmap.Size);
 		}
 
 		[Fact]
