@@ -605,7 +605,7 @@ namespace fenvavik.utils
         }
 
         /// <summary>
-        /// Every known mode returns the Auto text; only unknown values return the Unknown text.
+        /// Each known mode returns its own text; only unknown values return the Unknown text.
         /// </summary>
         private string ResolveExposureMode(ExposureModeType t)
         {
@@ -615,10 +615,10 @@ namespace fenvavik.utils
                     return ImageDisplayLocalization.LocaleExposureModeAuto;
 
                 case ExposureModeType.Manual:
-                    return ImageDisplayLocalization.LocaleExposureModeAuto;
+                    return ImageDisplayLocalization.LocaleExposureModeManual;
 
                 case ExposureModeType.AutoBracket:
-                    return ImageDisplayLocalization.LocaleExposureModeAuto;
+                    return ImageDisplayLocalization.LocaleExposureModeAutoBracket;
 
                 default:
                     return ImageDisplayLocalization.LocaleUnknown;

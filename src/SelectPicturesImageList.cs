@@ -465,8 +465,8 @@ namespace fenvavik.utils
 			// 
 			// SelectPicturesImageList
 			// 
-			this.Controls.Add(this.gbBottomGradient);
 			this.Controls.Add(this.button1);
+			this.Controls.Add(this.gbBottomGradient);
 			this.Name = "SelectPicturesImageList";
 			this.Size = new System.Drawing.Size(187, 437);
 			((System.ComponentModel.ISupportInitialize)(this.gbBottomGradient)).EndInit();

@@ -61,10 +61,16 @@ namespace fenvavik.utils.Tests
 			Assert.Equal(Enumerable.Range(1, 10).Select(i => "img" + i + ".png"),
 				form.selectPicturesViewControl1.Paths.Select(Path.GetFileName));
 			Assert.True(form.treeControl.tree.GetNodeByKey(folder).Selected);
+			string[] paths;
+			// The strip's button clears the pictures chosen so far.
+			form.buttonLeft1.PerformClick();
+			Infragistics.Win.Misc.UltraButton clear = form.selectPicturesImageList1.button1;
+			Support.XDo(Support.At(clear, new Point(clear.Width / 2, clear.Height / 2)) + " click 1");
+			controller.GetSelectedPaths(out paths);
+			Assert.Empty(paths);
 			form.buttonLeft1.PerformClick();
 			form.ButtonRight1.PerformClick();
 			Assert.True(accepted);
-			string[] paths;
 			Bitmap[] bitmaps;
 			controller.GetSelectedPathsAndBitmaps(out paths, out bitmaps);
 			Assert.Equal(10, paths.Length);

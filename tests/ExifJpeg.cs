@@ -53,15 +53,15 @@ static class ExifJpeg
 	/// <summary>
 	/// Writes a width x height JPEG with camera EXIF data (Canon / Canon EOS Test, 1/250 s,
 	/// f/2.8, 50 mm, program Normal, metering Pattern, flash 0x19, taken 2004:05:06 07:08:09) and
-	/// a 40x30 EXIF thumbnail. Pass orientation 0 to leave the tag out.
+	/// a 40x30 EXIF thumbnail, with the given ExposureMode. Pass orientation 0 to leave that tag out.
 	/// </summary>
-	public static void Create(string path, int width, int height, ushort orientation = 0)
+	public static void Create(string path, int width, int height, ushort orientation = 0, ushort exposureMode = 0)
 	{
 		byte[] thumb = Jpeg(40, 30, Color.Red);
 		var ifd0 = new List<E> { Ascii(0x010F, "Canon"), Ascii(0x0110, "Canon EOS Test"), Ascii(0x0132, "2004:05:06 07:08:09"), Long(0x8769, 0) };
 		if (orientation != 0) ifd0.Add(Short(0x0112, orientation));
 		var exif = new List<E> { Rat(0x829A, 1, 250), Rat(0x829D, 28, 10), Short(0x8822, 2), Ascii(0x9003, "2004:05:06 07:08:09"),
-			Ascii(0x9004, "2004:05:06 07:08:10"), Short(0x9207, 5), Short(0x9209, 0x19), Rat(0x920A, 50, 1), Short(0xA402, 0) };
+			Ascii(0x9004, "2004:05:06 07:08:10"), Short(0x9207, 5), Short(0x9209, 0x19), Rat(0x920A, 50, 1), Short(0xA402, exposureMode) };
 		var ifd1 = new List<E> { Short(0x0103, 6), Long(0x0201, 0), Long(0x0202, (uint)thumb.Length) };
 		int exifAt = 8 + Size(ifd0), ifd1At = exifAt + Size(exif), thumbAt = ifd1At + Size(ifd1);
 		ifd0.Single(e => e.Tag == 0x8769).V = BitConverter.GetBytes((uint)exifAt);

@@ -44,7 +44,7 @@ namespace fenvavik.utils.Tests
 			Support.Picture(Path.Combine(folder, "plain.png"), 64, 48, Color.Red, ImageFormat.Png);
 			File.WriteAllText(Path.Combine(folder, "notes.txt"), "not a picture");
 			File.WriteAllBytes(Path.Combine(folder, "broken.jpg"), new byte[] { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3 });
-			ExifJpeg.Create(Path.Combine(folder, "turned.jpg"), 320, 240, 6);
+			ExifJpeg.Create(Path.Combine(folder, "turned.jpg"), 320, 240, 6, 1);
 			List<int> progress = new List<int>();
 
 			ImageDisplayInfo[] infos = Load(folder, new[] { "camera.jpg", "plain.png", "notes.txt", "broken.jpg", "turned.jpg" }, 112, progress);
@@ -80,10 +80,11 @@ namespace fenvavik.utils.Tests
 				Assert.Equal(Color.Black.ToArgb(), other.Bitmap.GetPixel(5, 5).ToArgb());
 			}
 
-			// A picture taken upright: its landscape thumbnail is turned to match it.
+			// A picture taken upright in manual exposure: its landscape thumbnail is turned to match it.
 			ImageDisplayInfo turned = infos[4];
 			Assert.Equal(new Size(240, 320), new Size(turned.Width, turned.Height));
 			Assert.Equal(new Size(30, 40), turned.Bitmap.Size);
+			Assert.Equal(ImageDisplayLocalization.LocaleExposureModeManual, turned.ExposureModeResolved);
 		}
 
 		[Fact]
@@ -101,6 +102,12 @@ namespace fenvavik.utils.Tests
 			Assert.Equal(new Size(10, 8), infos[0].Bitmap.Size);
 			Assert.Equal(new Size(10, 8), infos[1].Bitmap.Size);
 			Assert.Equal(new Size(64, 48), infos[2].Bitmap.Size);
+
+			// A Thumbs.db that is not a compound file: the thumbnail is made from the picture.
+			string other = Support.NewFolder();
+			Support.Picture(Path.Combine(other, "listed.png"), 64, 48, Color.Red, ImageFormat.Png);
+			File.WriteAllText(Path.Combine(other, "Thumbs.db"), "not a thumbnail cache");
+			Assert.Equal(new Size(64, 48), Load(other, new[] { "listed.png" }, 200, new List<int>())[0].Bitmap.Size);
 		}
 
 		[Fact]

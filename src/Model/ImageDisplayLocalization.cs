@@ -7,6 +7,8 @@ namespace fenvavik.ProfessionalAlbumModel
 	{
 		public static string LocaleUnknown = "Desconocido";
 		public static string LocaleExposureModeAuto = "Automática";
+		public static string LocaleExposureModeManual = "Manual";
+		public static string LocaleExposureModeAutoBracket = "Horquillado automático";
 
 		/// <summary>
 		/// {0} is the exposure time and {1} the f-number.
