@@ -404,7 +404,7 @@ namespace fenvavik.utils
 			this.label1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
 			this.label1.BackColor = System.Drawing.Color.Transparent;
 			this.label1.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
-			this.label1.Location = new System.Drawing.Point(80, 24);
+			this.label1.Location = new System.Drawing.Point(80, 6);
 			this.label1.Name = "label1";
 			this.label1.Size = new System.Drawing.Size(98, 22);
 			this.label1.TabIndex = 2;
@@ -417,7 +417,7 @@ namespace fenvavik.utils
 			this.label2.BackColor = System.Drawing.Color.Transparent;
 			this.label2.Font = new System.Drawing.Font("Arial", 15.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.label2.ForeColor = System.Drawing.Color.ForestGreen;
-			this.label2.Location = new System.Drawing.Point(8, 24);
+			this.label2.Location = new System.Drawing.Point(8, 6);
 			this.label2.Name = "label2";
 			this.label2.Size = new System.Drawing.Size(62, 21);
 			this.label2.TabIndex = 3;

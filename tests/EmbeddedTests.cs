@@ -50,6 +50,10 @@ namespace fenvavik.utils.Tests
 			Support.PumpUntil(() => loaded);
 
 			control.buttonLeft1.PerformClick();
+			// The strip's count stays readable above its clear button.
+			SelectPicturesImageList strip = control.selectPicturesImageList1;
+			Assert.Equal("2", strip.label2.Text);
+			Assert.False(strip.label2.RectangleToScreen(strip.label2.ClientRectangle).IntersectsWith(strip.button1.RectangleToScreen(strip.button1.ClientRectangle)));
 			Assert.Equal(0, DismissMessageBoxes(control.ButtonRight1.PerformClick));
 			Assert.Equal(1, continued);
 
