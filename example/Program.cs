@@ -61,7 +61,7 @@ namespace fenvavik.utils.Example
 					embedded.InitialPath = folder;
 					embedded.OnRight1Click += delegate { embedded.GetSelectedPaths(out chosen); host.Close(); };
 					embedded.OnRight2Click += delegate { host.Close(); };
-					host.Shown += delegate { embedded.Show(); };
+					host.Shown += delegate { embedded.Reset(); embedded.Show(); };
 					Application.Run(host);
 					embedded.Reset();
 					break;
