@@ -115,6 +115,9 @@ namespace fenvavik.utils
 			set
 			{
 				selectionGradientRectangle = value;
+				// Set for every selected thumbnail drawn, so the brush it replaces is released.
+				if (selectionBrush != null)
+					selectionBrush.Dispose();
 				selectionBrush = new LinearGradientBrush(selectionGradientRectangle, selectionColor, selectionColor2, selectionGradientAngle);
 			}
 		}

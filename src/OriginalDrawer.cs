@@ -25,10 +25,10 @@ namespace fenvavik.utils
         protected Int32 thumbWidth = 128;
         protected Int32 thumbHeight = 160;
         /// <summary>
-        /// Width of the square image area: 128 plus margins gives 144 here, but the Thumbwidth
-        /// setter uses thumbWidth - 16 instead.
+        /// Width of the square image area: 128 less the two margins gives 112, as the Thumbwidth
+        /// setter computes it.
         /// </summary>
-        protected Int32 realThumbWidth = 128 + 2 * margin;
+        protected Int32 realThumbWidth = 128 - 2 * margin;
         protected Int32 infoTextHeight = 16;
         protected Int32 infoTextHeightExtra = 16;
 
@@ -218,7 +218,8 @@ namespace fenvavik.utils
 			yImage = yImage + y + OriginalDrawer.margin;
 
 			// Damos una imagen de fondo.
-			g.FillRectangle(new SolidBrush(Color.FromArgb(240, 240, 240)), x + OriginalDrawer.margin, y + OriginalDrawer.margin, realThumbWidth, realThumbWidth);
+			using (SolidBrush back = new SolidBrush(Color.FromArgb(240, 240, 240)))
+				g.FillRectangle(back, x + OriginalDrawer.margin, y + OriginalDrawer.margin, realThumbWidth, realThumbWidth);
 
 			// Dibujamos la imagen
 			g.DrawImage(b, xImage, yImage, wImage, hImage);
@@ -267,6 +268,7 @@ namespace fenvavik.utils
 				thumbWidth - 6,
 				infoTextHeight));
 			g.DrawPath(opts.SelectionPen, gp);
+			gp.Dispose();
 		}
 
 		public virtual void DrawSelection(Graphics g, Rectangle rect)

@@ -98,18 +98,22 @@ namespace fenvavik.utils
 			set
 			{
 				modalMode = value;
-				// The two handlers are attached on every assignment, whatever the value, so each
-				// assignment adds one more OK and one more Cancel handler to the right buttons.
-				// The value itself is only stored and returned.
-				this.ButtonRight1.Click += new EventHandler(this.ButtonRight1_Click);
-				this.ButtonRight2.Click += new EventHandler(this.ButtonRight2_Click);
+				// The right buttons close the form only in modal mode; the closing handlers are
+				// detached first, so repeated assignments never attach them twice.
+				this.ButtonRight1.Click -= new EventHandler(this.ButtonRight1_Click);
+				this.ButtonRight2.Click -= new EventHandler(this.ButtonRight2_Click);
+				if (modalMode)
+				{
+					this.ButtonRight1.Click += new EventHandler(this.ButtonRight1_Click);
+					this.ButtonRight2.Click += new EventHandler(this.ButtonRight2_Click);
+				}
 			}
 		}
 
 
 		/// <summary>
 		/// ModalMode starts false, so ButtonRight1 and ButtonRight2 do nothing until ModalMode is
-		/// set or handlers are added through the On…Click properties.
+		/// set to true or handlers are added through the On…Click properties.
 		/// </summary>
 		public SelectFolder()
 		{
@@ -517,9 +521,8 @@ namespace fenvavik.utils
 		// Locale data
 		public string LocaleCargando
 		{
-			// Changes only the label next to the progress bar. The view control keeps its own
-			// LocaleCargando text, which the designer sets separately.
-			set{label1.Text = value;}
+			// The label next to the progress bar and the view control take the same loading text.
+			set{label1.Text = value; selectPicturesViewControl1.LocaleCargando = value;}
 		}
 
 

@@ -491,7 +491,6 @@ public class SelectFolderAppearance : IAppearanceBase
 
     [DescriptionAttribute("Tamaño de las imágenes(iconos) del arbol.")]
     [Browsable(true)]
-    [EditorAttribute(typeof(RelativeFileNameEditor), typeof(UITypeEditor))]
     [BindableAttribute(true)]
     [CategoryAttribute("Panel Arbol")]
     public Size AppTreeImageSize

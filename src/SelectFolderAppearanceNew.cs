@@ -873,8 +873,7 @@ namespace fenvavik.utils
 		Bindable(true),
 		Category("Panel Arbol"),
 		Description("Tamaño de las imágenes(iconos) del arbol."),
-		Browsable(true),
-		Editor(typeof(RelativeFileNameEditor), typeof(UITypeEditor))]
+		Browsable(true)]
 		public Size AppTreeImageSize
 		{
 			// Size is a value type, so callers get a copy. Changing Width or Height on the

@@ -384,11 +384,12 @@ namespace fenvavik.utils
 		}
 
 		/// <summary>
-		/// Stops the picture-loading thread and clears the selection when the object is collected.
+		/// Stops the picture-loading thread when the object is collected; the form's controls
+		/// belong to the UI thread, so the selection is left to Reset.
 		/// </summary>
 		~SelectFolderControllerDialog()
 		{
-			Reset();
+			form.StopLoadThread();
 		}
 
 		#region Funciones
@@ -504,6 +505,7 @@ namespace fenvavik.utils
 			root.Override.HotTrackingNodeAppearance.Image = AppTreeDesktopIcon;
 			root.Expanded = true;
 
+			AddAndPersonalizeNode(root, "MyDocuments", LocaleMyDocuments, AppTreeMyDocuments, false);
 			UltraTreeNode myPC = AddAndPersonalizeNode(root, "MyPC", LocaleMyPC, AppTreeMyPC, true);
 			
 			Unit[] units = Unit.GetAvailableUnits();
@@ -843,8 +845,8 @@ namespace fenvavik.utils
 					//asignamos el root
 					if(dirs.Length > 0)
 						node = form.treeControl.tree.GetNodeByKey(dirs[0] + Path.DirectorySeparatorChar) ;
-					// If no node has the first part plus a separator as its key, node stays null
-					// and the loop never runs.
+					// If no node has the first part plus a separator as its key, node stays null,
+					// the loop never runs and nothing is selected, but the files are still listed.
 					for(int i = 1; i < dirs.Length && node != null; ++i)
 					{
 						dir = "";
@@ -863,8 +865,11 @@ namespace fenvavik.utils
 							node = nodeTmp;
 						}
 					}
-					node.Expanded = true;
-					node.Selected = true;
+					if(node != null)
+					{
+						node.Expanded = true;
+						node.Selected = true;
+					}
 					this.form.label1.Visible = false;
 					this.form.ultraProgressBar1.Visible = false;
 					form.buttonLeft1.Enabled = false;

@@ -372,8 +372,6 @@ namespace fenvavik.utils
 		/// <param name="allowedExtensionList">Extension list with extensions like in the array {"jpg","bmp","png"}</param>
 		public SelectFolderControllerDialog2(fenvavik.utils.Image.ImageProcessing improc,SelectFolderLocalization sfl, SelectPicturesSelectionMode mode,string[] allowedExtensionList)
 		{
-			// With this constructor no handler is attached to OnAllPicturesLoaded, so Select All
-			// is never re-enabled after a folder is chosen.
 			form = new SelectFolderNoBanner();
 			LoadInternalBitmaps();
 			form.ImProc = improc;
@@ -389,6 +387,7 @@ namespace fenvavik.utils
 			form.treeControl.TreeMouseUp += new SelectPicturesBrowser.OnTreeMouseUp(treeControl_TreeMouseUp);
 			form.selectPicturesViewControl1.OnSelectedChanged += new SelectedChanged(selectPicturesViewControl1_OnSelectedChanged);
             form.selectPicturesViewControl1.OnProgress += new Progress(selectPicturesViewControl1_OnProgress);
+			form.selectPicturesViewControl1.OnAllPicturesLoaded += new EventHandler(selectPicturesViewControl1_OnAllPicturesLoaded);
 
 			form.SelectionMode = mode;
 			this.Locales = sfl;
@@ -407,8 +406,8 @@ namespace fenvavik.utils
 
 		~SelectFolderControllerDialog2()
 		{
-			// The finalizer stops loading and clears the selection through the form.
-			Reset();
+			// The finalizer only stops loading; the form's controls belong to the UI thread.
+			form.StopLoadThread();
 		}
 
 		#endregion
@@ -975,10 +974,13 @@ namespace fenvavik.utils
 						rootNode = tmpNode;
 					}
 				}
-				// If the drive root was not found, rootNode is null here and the resulting
-				// exception is rethrown by the catch block below.
-				rootNode.Expanded = true;
-				rootNode.Selected = true;
+				// If the drive root was not found, nothing is selected, but the files are still
+				// listed.
+				if (rootNode != null)
+				{
+					rootNode.Expanded = true;
+					rootNode.Selected = true;
+				}
 				this.form.buttonLeft1.Enabled = false;
 				form.selectPicturesViewControl1.Paths = GetFiles(path);
 				

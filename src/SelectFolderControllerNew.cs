@@ -533,11 +533,12 @@ namespace fenvavik.utils
 
 		#region Destructors
 		/// <summary>
-		/// The finalizer stops the loading thread and clears the selection through Reset.
+		/// The finalizer stops the loading thread; the control belongs to the UI thread, so the
+		/// selection is left to Reset.
 		/// </summary>
 		~SelectFolderControllerNew()
 		{
-			this.Reset();
+			form.StopLoadThread();
 		}
 		#endregion
 

@@ -97,12 +97,16 @@ namespace fenvavik.utils
 			}
 			set
 			{
-				// Any assignment, true or false, wires ButtonRight1 and ButtonRight2 to close the
-				// form. Each assignment adds one more pair of subscriptions. The stored flag is
-				// not read anywhere else in this class.
+				// Only modal mode wires ButtonRight1 and ButtonRight2 to close the form. The pair
+				// is detached first, so repeated assignments never subscribe it twice.
 				this.modalMode=value;
-				this.ButtonRight1.Click+=new EventHandler(this.ButtonRight1_Click);
-				this.ButtonRight2.Click+=new EventHandler(this.ButtonRight2_Click);
+				this.ButtonRight1.Click-=new EventHandler(this.ButtonRight1_Click);
+				this.ButtonRight2.Click-=new EventHandler(this.ButtonRight2_Click);
+				if (this.modalMode)
+				{
+					this.ButtonRight1.Click+=new EventHandler(this.ButtonRight1_Click);
+					this.ButtonRight2.Click+=new EventHandler(this.ButtonRight2_Click);
+				}
 			}
 		}
 
@@ -113,7 +117,7 @@ namespace fenvavik.utils
 
 		/// <summary>
 		/// No click handlers are attached here. The right buttons only close the form once
-		/// ModalMode has been assigned.
+		/// ModalMode has been set to true.
 		/// </summary>
 		public SelectFolderNoBanner()
 		{
@@ -526,9 +530,9 @@ namespace fenvavik.utils
 		{
 			set
 			{
-				// Only label1 changes. The view control keeps the LocaleCargando text given in
-				// InitializeComponent.
+				// The label and the view control take the same loading text.
 				label1.Text=value;
+				selectPicturesViewControl1.LocaleCargando=value;
 			}
 		}
 		public string LocaleInfoPanelTitle

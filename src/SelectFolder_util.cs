@@ -502,6 +502,7 @@ namespace fenvavik.utils
                                     // a placeholder.
                                     Graphics g = Graphics.FromImage(info.Bitmap);
                                     g.Clear(System.Drawing.Color.Black);
+                                    g.Dispose();
                                 }
                                 Icons.Add(Ext, info.Bitmap);
                             }
@@ -554,6 +555,7 @@ namespace fenvavik.utils
                             info.Bitmap = new Bitmap(32, 32);
                             Graphics g = Graphics.FromImage(info.Bitmap);
                             g.Clear(System.Drawing.Color.Black);
+                            g.Dispose();
                         }
                         Icons.Add(Ext, info.Bitmap);
                     }
@@ -768,9 +770,9 @@ namespace fenvavik.utils
                 if (started)
                 {
                     end = true;
-                    // Waits up to 15 seconds for the loop to see the end flag. Abort is called
-                    // only when Join returned true, that is after the thread has already finished.
-                    if (runner.Join(15000))
+                    // Waits up to 15 seconds for the loop to see the end flag; a thread still
+                    // running after that is aborted, so a new Start never runs beside it.
+                    if (!runner.Join(15000))
                     {
                         runner.Abort();
                     }

@@ -321,12 +321,12 @@ namespace fenvavik.utils
 			}
 			set
 			{
-				// Each node is looked up again by its Key in the tree's top-level Nodes
-				// collection, so every key must exist there. A null array throws in foreach. Nodes
-				// that are already selected stay selected, because this only adds to the
-				// selection.
+				// Each node is looked up again by its Key anywhere in the tree, so nested nodes
+				// such as the getter's own result are found. A null array throws in foreach, and
+				// a key missing from the tree throws too. Nodes that are already selected stay
+				// selected, because this only adds to the selection.
 				foreach (UltraTreeNode node in value)
-					this.tree.Nodes[node.Key].Selected = true;
+					this.tree.GetNodeByKey(node.Key).Selected = true;
 				tree.Refresh();
 			}
 		}

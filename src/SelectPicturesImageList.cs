@@ -110,7 +110,8 @@ namespace fenvavik.utils
 			{
 				base.ForeColor = value;
 				
-				// The border pen follows the foreground colour.
+				// The border pen follows the foreground colour; the pen it replaces is released.
+				this.pen.Dispose();
 				this.pen = new Pen(this.ForeColor, 1.0f);
 				this.Refresh();
 			}
@@ -214,7 +215,8 @@ namespace fenvavik.utils
 		{ 
 			if(this.BackgroundImage == null)
 			{
-				pevent.Graphics.FillRectangle(new SolidBrush(this.BackColor), 0, 0, this.Width, this.Height);
+				using (SolidBrush back = new SolidBrush(this.BackColor))
+					pevent.Graphics.FillRectangle(back, 0, 0, this.Width, this.Height);
 				return;
 			}
 			Graphics g = pevent.Graphics;
@@ -378,6 +380,9 @@ namespace fenvavik.utils
 				{
 					components.Dispose();
 				}
+				pen.Dispose();
+				backImageRectBrush.Dispose();
+				backImageRectPen.Dispose();
 			}
 			base.Dispose( disposing );
 		}

@@ -221,7 +221,10 @@ namespace fenvavik.utils
 
 		public void SelectAll(bool refresh)
 		{
-			this.lastSelectedIndex = SelectAllPictures(true);
+			// SelectAllPictures returns a count, not an index, so the Shift anchor goes back to
+			// the first picture as in UnSelectAll.
+			SelectAllPictures(true);
+			this.lastSelectedIndex = 0;
 			if (refresh)
 			{
 				this.Refresh();
@@ -326,6 +329,8 @@ namespace fenvavik.utils
 				// Marks that a resize happened, so the next mouse-up is ignored.
 				sizing = true;
 				this.CalculateAll();
+				if (this.backBrush != null)
+					this.backBrush.Dispose();
 				this.backBrush = new LinearGradientBrush(new Rectangle(0,0,base.Width,base.Height), base.BackColor,this.backColor2, 
 					LinearGradientMode.Vertical); 
 			}	
@@ -734,6 +739,10 @@ namespace fenvavik.utils
 				{
 					this.allowSelectDrag=true;
 				}
+				else
+				{
+					this.allowSelectDrag=false;
+				}
 				if (this.selectionMode == SelectPicturesSelectionMode.NoSelection)
 				{
 					this.allowSelectDrag=false;
@@ -762,8 +771,10 @@ namespace fenvavik.utils
 				pathCodecs=value;
 				if (pathCodecs!=null)
 				{
-					// Each set creates a new loader. Only the new loader is wired to this
-					// control's handlers.
+					// Each set creates a new loader; the old one is stopped first, so only one
+					// loader's thread raises this control's handlers.
+					if (infoLoader!=null)
+						infoLoader.Stop();
 					infoLoader=new SelectPicturesViewControlFileInfoLoader(this.pathCodecs);
 					infoLoader.ThumbWidth=this.realThumbWidth;
 					infoLoader.SomePicturesLoaded += new EventHandler(this.infoLoader_SomePicturesLoaded);
@@ -783,6 +794,8 @@ namespace fenvavik.utils
 				improc=value;
 				if (improc!=null)
 				{
+					if (infoLoader!=null)
+						infoLoader.Stop();
 					infoLoader=new SelectPicturesViewControlFileInfoLoader(this.improc);
 					infoLoader.ThumbWidth=this.realThumbWidth;
 					infoLoader.SomePicturesLoaded += new EventHandler(this.infoLoader_SomePicturesLoaded);
@@ -826,7 +839,7 @@ namespace fenvavik.utils
 			{
 				backColor2 = value;
 				this.backBrush = new LinearGradientBrush(new Rectangle(0,0,base.Width,base.Height), base.BackColor,this.backColor2, 
-					LinearGradientMode.ForwardDiagonal); 
+					LinearGradientMode.Vertical); 
 			}
 		}
 
@@ -925,7 +938,7 @@ namespace fenvavik.utils
 			set
 			{
 				this.infoTextColor = value;
-				this.infoTextBrush = new SolidBrush(Color.Black);
+				this.infoTextBrush = new SolidBrush(value);
 				// The drawers write the picture names with the options' colour.
 				this.pictureOptions.InfoTextColor = value;
 			}
@@ -1257,7 +1270,8 @@ namespace fenvavik.utils
 				rows		=		(numPics/picsPerRow)+1;
 
 				//Calculem el numero de files que hi caben a la reixa
-				gridRows	=		base.Height/thumbWidth;
+				// One more line for a row cut by the scroll, as DrawPics draws one more row.
+				gridRows	=		base.Height/thumbHeight + 1;
 
 				//Intentem preveure quin haur de ser l'alcada "teorica" del conrol
 				realHeight	=		thumbHeight*rows;

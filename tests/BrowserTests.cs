@@ -38,6 +38,10 @@ namespace fenvavik.utils.Tests
 			Assert.Same(root, released);
 			Assert.Equal(MouseButtons.Right, button);
 			Assert.Same(child, selected);
+			// Selected takes nested nodes too, such as the getter's own result.
+			root.Selected = true;
+			browser.Selected = new[] { child };
+			Assert.Same(child, browser.Selected[0]);
 			host.Close();
 		}
 	}

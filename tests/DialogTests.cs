@@ -80,6 +80,49 @@ namespace fenvavik.utils.Tests
 		}
 
 		[Fact]
+		public void ShownSelectorsOpenAFolderWithoutATreeNodeAndStayOpenOnTheirRightButtons()
+		{
+			string folder = Support.PictureFolder(2);
+			string workingFolder = Environment.CurrentDirectory;
+			// A path relative to the working folder has no drive node to start from.
+			Environment.CurrentDirectory = Path.GetDirectoryName(folder);
+			try
+			{
+				SelectFolderControllerDialog dialog = new SelectFolderControllerDialog(folder, folder,
+					new SelectFolderLocalization(), Support.Theme<SelectFolderAppearance>("theme.xml"),
+					SelectPicturesSelectionMode.MultipleSelectMultipleFolders, new string[] { "png" });
+				SelectFolder form = (SelectFolder)dialog.Control;
+				bool loaded = false;
+				form.selectPicturesViewControl1.OnAllPicturesLoaded += delegate { loaded = true; };
+				dialog.Show();
+				dialog.InitialPath = Path.GetFileName(folder);
+				Support.PumpUntil(() => loaded);
+				Assert.Equal(2, form.selectPicturesViewControl1.Paths.Length);
+				form.ButtonRight1.PerformClick();
+				Assert.True(form.Visible);
+				dialog.Reset();
+				form.Close();
+
+				// Built on an ImageProcessing, Select All is enabled again once the folder has loaded.
+				SelectFolderControllerDialog2 noBanner = new SelectFolderControllerDialog2(new fenvavik.utils.Image.ImageProcessing(folder),
+					new SelectFolderLocalization(), SelectPicturesSelectionMode.MultipleSelectMultipleFolders, new string[] { "png" });
+				SelectFolderNoBanner noBannerForm = (SelectFolderNoBanner)noBanner.Control;
+				noBanner.InitialPath = Path.GetFileName(folder);
+				noBanner.Show();
+				Support.PumpUntil(() => noBannerForm.buttonLeft1.Enabled);
+				Assert.Equal(2, noBannerForm.selectPicturesViewControl1.Paths.Length);
+				noBannerForm.ButtonRight2.PerformClick();
+				Assert.True(noBannerForm.Visible);
+				noBanner.Reset();
+				noBannerForm.Close();
+			}
+			finally
+			{
+				Environment.CurrentDirectory = workingFolder;
+			}
+		}
+
+		[Fact]
 		public void MyPcListsTheDrivesThatDriveInfoGives()
 		{
 			string folder = Support.NewFolder();
@@ -96,6 +139,7 @@ namespace fenvavik.utils.Tests
 			Assert.NotEmpty(expected);
 			Assert.Equal(expected, myPc.Nodes.Cast<UltraTreeNode>().Select(n => n.Key));
 			Assert.Equal(myPc, form.treeControl.tree.GetNodeByKey(expected[0]).Parent);
+			Assert.Equal(myPc.Parent, form.treeControl.tree.GetNodeByKey("MyDocuments").Parent);
 			form.Dispose();
 		}
 	}

@@ -48,6 +48,31 @@ namespace fenvavik.utils.Tests
 			form.Close();
 		}
 
+		[Fact]
+		public void GridOnItsOwnDrawsEachThumbnailInsideItsCell()
+		{
+			string folder = Support.PictureFolder(1);
+			Form host = new Form();
+			SelectPicturesViewControl grid = new SelectPicturesViewControl();
+			grid.Size = new Size(400, 300);
+			host.Controls.Add(grid);
+			grid.BackColor = Color.White;
+			grid.BackColor2 = Color.White;
+			grid.AppInfoTextColor = Color.Black;
+			bool loaded = false;
+			grid.OnAllPicturesLoaded += delegate { loaded = true; };
+			grid.PathCodecs = folder;
+			host.Show();
+			grid.Paths = Directory.GetFiles(folder);
+			Support.PumpUntil(() => loaded);
+
+			// The thumbnail's area starts 8 pixels into the 128-pixel cell and ends 8 before its line.
+			using (Bitmap shot = Shot(grid))
+				Assert.Equal(Color.White.ToArgb(), shot.GetPixel(124, 60).ToArgb());
+			grid.StopLoadThread();
+			host.Close();
+		}
+
 		static Color Shade(int i)
 		{
 			return Color.FromArgb(255, 10 + 5 * i, 100, 200);
