@@ -773,8 +773,7 @@ namespace fenvavik.utils
 				{
 					// Each set creates a new loader; the old one is stopped first, so only one
 					// loader's thread raises this control's handlers.
-					if (infoLoader!=null)
-						infoLoader.Stop();
+					StopLoadThread();
 					infoLoader=new SelectPicturesViewControlFileInfoLoader(this.pathCodecs);
 					infoLoader.ThumbWidth=this.realThumbWidth;
 					infoLoader.SomePicturesLoaded += new EventHandler(this.infoLoader_SomePicturesLoaded);
@@ -794,8 +793,7 @@ namespace fenvavik.utils
 				improc=value;
 				if (improc!=null)
 				{
-					if (infoLoader!=null)
-						infoLoader.Stop();
+					StopLoadThread();
 					infoLoader=new SelectPicturesViewControlFileInfoLoader(this.improc);
 					infoLoader.ThumbWidth=this.realThumbWidth;
 					infoLoader.SomePicturesLoaded += new EventHandler(this.infoLoader_SomePicturesLoaded);
