@@ -687,7 +687,7 @@ namespace fenvavik.utils
 			// The first node of a selection is the only one used.
 			if(e.NewSelections.Count>0)
 			{
-				UltraTreeNode node = e.NewSelections[0] as UltraTreeNode;
+				UltraTreeNode node = e.NewSelections[0];
 				this.SelectNode(node);
 			}
 		}
@@ -882,7 +882,6 @@ namespace fenvavik.utils
 			{
 				// The exception is rethrown to the caller. Only a missing directory is skipped
 				// without an error.
-				ex.Message.ToString();
 				throw ex;
 			}
 		}

@@ -987,7 +987,6 @@ namespace fenvavik.utils
 			}
 			catch(Exception exc)
 			{
-				string ex = exc.Message;
 				throw exc;
 			}
 		}

@@ -104,11 +104,11 @@ namespace fenvavik.utils
 				// Background color of main window
 				form.BackColor = appearance.AppBackgroundColor.getColor();
 				// Background image of main window
-				form.pnlMain.BackgroundImage = (System.Drawing.Image) TryLoadBitmap(appearance.AppBackgroundImage);
+				form.pnlMain.BackgroundImage = TryLoadBitmap(appearance.AppBackgroundImage);
 				// Top panel background image
-				form.TopPanel.BackgroundImage = (System.Drawing.Image) TryLoadBitmap(appearance.AppTopPanelTexture);
+				form.TopPanel.BackgroundImage = TryLoadBitmap(appearance.AppTopPanelTexture);
 				// Top panel left logo
-				form.TopPanelLeftLogo.Image = (System.Drawing.Image) TryLoadBitmap(appearance.AppTopPanelLeftImage);
+				form.TopPanelLeftLogo.Image = TryLoadBitmap(appearance.AppTopPanelLeftImage);
 				form.AppBottomPanelTexture = TryLoadBitmap(appearance.AppBottomPanelTexture);
 				form.AppTopPanelRightImage = TryLoadBitmap(appearance.AppTopPanelRightImage);
 
@@ -198,8 +198,8 @@ namespace fenvavik.utils
 				form.gbBottomButtons.ContentAreaAppearance.BackColor2 = appearance.AppGradientStyle1_Colour2.getColor();
 
 				// Button separators
-				form.pnlButtonSeparator1.BackgroundImage = (System.Drawing.Image) TryLoadBitmap(appearance.AppButtonSeparatorImage);
-				form.pnlButtonSeparator2.BackgroundImage = (System.Drawing.Image) TryLoadBitmap(appearance.AppButtonSeparatorImage);
+				form.pnlButtonSeparator1.BackgroundImage = TryLoadBitmap(appearance.AppButtonSeparatorImage);
+				form.pnlButtonSeparator2.BackgroundImage = TryLoadBitmap(appearance.AppButtonSeparatorImage);
 
 				// Folders tree icons
 				// Desktop icon
@@ -1054,7 +1054,7 @@ namespace fenvavik.utils
 					{
 						form.menuItem1.Text = string.Format(this.locales.LocaleRecharge, GetNodeTag(t));
 						mouseUpNode = t;
-						form.contextMenu.Show( form, ((Control)Control).PointToClient(System.Windows.Forms.Control.MousePosition));
+						form.contextMenu.Show( form, Control.PointToClient(System.Windows.Forms.Control.MousePosition));
 					}
 				}
 			}
@@ -1086,7 +1086,7 @@ namespace fenvavik.utils
 			{
 				if(!desktop.Nodes.Exists(da))
 				{
-					UltraTreeNode tn = ((UltraTreeNode)desktop).Nodes.Add(desktop.Key + da, Path.GetFileName(da));
+					UltraTreeNode tn = desktop.Nodes.Add(desktop.Key + da, Path.GetFileName(da));
 					tn.Tag = da;
 				}
 			}
@@ -1211,7 +1211,7 @@ namespace fenvavik.utils
 					// First update root node
 					if (dirs.Length > 0)
 					{
-						string dirRoot = (dirs[0] + Path.DirectorySeparatorChar).ToString();
+						string dirRoot = dirs[0] + Path.DirectorySeparatorChar;
 						currentnode = GetNodeByTag(null,dirRoot);
 					}
 					// explore the tree and expand dirs 
@@ -1248,7 +1248,6 @@ namespace fenvavik.utils
 			}
 			catch(Exception exc) 
 			{ 
-				string s = exc.Message;
 				throw exc;
 			}
 		}

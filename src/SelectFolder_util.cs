@@ -174,7 +174,7 @@ namespace fenvavik.utils
             {
                 foreach (Bitmap b in AllThePics.Values)
                 {
-                    ((System.Drawing.Image)b).Dispose();
+                    b.Dispose();
                 }
                 AllThePics.Clear();
             }
@@ -182,7 +182,7 @@ namespace fenvavik.utils
             {
                 foreach (Bitmap b in Icons.Values)
                 {
-                    ((System.Drawing.Image)b).Dispose();
+                    b.Dispose();
                 }
                 Icons.Clear();
             }
@@ -190,7 +190,7 @@ namespace fenvavik.utils
             {
                 foreach (ImageDisplayInfo b in AllTheNoPics.Values)
                 {
-                    ((System.Drawing.Image)b.Bitmap).Dispose();
+                    b.Bitmap.Dispose();
                 }
                 AllTheNoPics.Clear();
             }
@@ -489,8 +489,7 @@ namespace fenvavik.utils
                             // No es imagen: en este caso ponemos un icono genérico o uno relacionado con la extensión asociada
                             if (!Icons.ContainsKey(Ext))
                             {
-                                String fileName = path;
-                                System.Drawing.Icon thisIcon = IconReader.GetFileIcon(fileName, IconReader.IconSize.Large, false);
+                                System.Drawing.Icon thisIcon = IconReader.GetFileIcon(path, IconReader.IconSize.Large, false);
                                 if (thisIcon != null)
                                 {
                                     info.Bitmap = thisIcon.ToBitmap();
@@ -544,8 +543,7 @@ namespace fenvavik.utils
                     // Si falla la carga, se trata como un fichero que no es imagen
                     if (!Icons.ContainsKey(Ext))
                     {
-                        String fileName = path;
-                        System.Drawing.Icon thisIcon = IconReader.GetFileIcon(fileName, IconReader.IconSize.Large, false);
+                        System.Drawing.Icon thisIcon = IconReader.GetFileIcon(path, IconReader.IconSize.Large, false);
                         if (thisIcon != null)
                         {
                             info.Bitmap = thisIcon.ToBitmap();

@@ -92,7 +92,7 @@ namespace fenvavik.utils
 			}
 			set
 			{
-				tree.ImageList = (ImageList)value;
+				tree.ImageList = value;
 				// Refresh redraws the tree at once with the new images instead of waiting for the
 				// next paint.
 				tree.Refresh();

@@ -315,7 +315,6 @@ namespace fenvavik.utils
 			}
 			catch(Exception ex)
 			{
-				string s = ex.Message;
 				throw ex;
 			}
 		}
@@ -358,7 +357,6 @@ namespace fenvavik.utils
 			}
 			catch(Exception ex)
 			{
-				string s2 = ex.Message;
 				throw ex;
 			}
 		}

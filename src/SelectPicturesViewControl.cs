@@ -117,8 +117,6 @@ namespace fenvavik.utils
 
 			Assembly myAssembly = Assembly.GetExecutingAssembly();
 
-			string[] resNames = myAssembly.GetManifestResourceNames();
-			
 			myHandCursor = new Cursor(myAssembly.GetManifestResourceStream("fenvavik.utils.Pics.cursorHand.cur"));
 
 			this.selectedPics = new Hashtable();
@@ -495,7 +493,7 @@ namespace fenvavik.utils
 				this.selecting = false;
 				return null;
 			}
-			ImageDisplayInfo info = (ImageDisplayInfo) files[selected];
+			ImageDisplayInfo info = files[selected];
 			if (info.Bitmap==null)
 			{
 				this.selecting=false;
@@ -514,7 +512,7 @@ namespace fenvavik.utils
 				return;
 			}
 	
-			ImageDisplayInfo info = (ImageDisplayInfo ) files[i];
+			ImageDisplayInfo info = files[i];
 			if (info.Bitmap==null)
 			{
 				this.selecting=false;
@@ -951,8 +949,7 @@ namespace fenvavik.utils
 			{
 				backSelectionColor = value;
 				// Alpha 50 of 255 keeps the drag rectangle's fill translucent.
-				Color complement = Color.FromArgb(50, backSelectionColor);
-				lineSelectionBrush = new SolidBrush(complement);
+				lineSelectionBrush = new SolidBrush(Color.FromArgb(50, backSelectionColor));
 			}
 
 
@@ -1011,9 +1008,8 @@ namespace fenvavik.utils
                 
 				info.Selected=true;
 			}
-			catch (System.Exception e)
+			catch (System.Exception)
 			{
-				string message = e.Message;
 			}
 		}
 		
@@ -1226,7 +1222,7 @@ namespace fenvavik.utils
 			int i = GetPicture(mouseX,mouseY, ref row, ref col);
 			if (col < picsPerRow && i < numPics)
 			{
-				ImageDisplayInfo toTest = (ImageDisplayInfo) files[i];
+				ImageDisplayInfo toTest = files[i];
 				float xImAbs;
 				float yImAbs;
 				float width;
@@ -1236,12 +1232,11 @@ namespace fenvavik.utils
 				int yTest= thumbHeight * row + (int) yImAbs ;
 				int xTest= thumbWidth  * col + (int) xImAbs  ;
 				Trace.WriteLine(String.Format("xImAbs: {0}, yImAbs: {1}",xTest,yTest));
-				int mouseXTest = mouseX;
 				// Compares in content coordinates. row from GetPicture already includes the
 				// scrolled rows, so the mouse y gets the scroll pixels added.
 				int mouseYTest = mouseY + (int) (vScrollBar1.Value * scrollDelta);
 			
-				return mouseXTest>=xTest && mouseXTest<xTest+width && mouseYTest>=yTest && mouseYTest<yTest+height;
+				return mouseX>=xTest && mouseX<xTest+width && mouseYTest>=yTest && mouseYTest<yTest+height;
 			}
 			
 			return false;
@@ -1310,7 +1305,6 @@ namespace fenvavik.utils
 			}
 			catch(System.Exception e)
 			{
-				string message = e.Message;
 				throw e;
 			}
 
@@ -1375,7 +1369,7 @@ namespace fenvavik.utils
 				// shifted up by the scrolled remainder.
 				yPixel = ( thumbHeight ) * (currentGrid / picsPerRow) - yPixelsReal;
 
-				ImageDisplayInfo info			= (ImageDisplayInfo) files[i];
+				ImageDisplayInfo info			= files[i];
 				this.drawer.DrawPicture(g, xPixel, yPixel, pictureOptions,info);
 				currentGrid++;
 
