@@ -68,7 +68,7 @@ namespace fenvavik.utils
                 // Height follows the 1.4 ratio, e.g. width 128 gives height 179 and image area
                 // 112.
                 thumbHeight = (Int32)(thumbWidth * thumbRatio);
-                realThumbWidth = thumbWidth - 16;
+                realThumbWidth = thumbWidth - 2 * margin;
                 // Leftover height under the image and name line, e.g. 179 - 128 - 16 = 35.
                 infoTextHeightExtra = thumbHeight - thumbWidth - infoTextHeight;
                 if (OnChangeThumbWidth != null)

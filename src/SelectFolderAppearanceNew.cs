@@ -374,7 +374,7 @@ namespace fenvavik.utils
 
 		#region Propiedades de los colores de fondo del panel (Color de fondo, outline, etc)
 		/// <summary>
-		/// SerializableColor de fondo de las imagenes...
+		/// Color de fondo de las imagenes...
 		/// </summary>
 		[
 		Bindable(true),
@@ -395,7 +395,7 @@ namespace fenvavik.utils
 			}
 		}
 		/// <summary>
-		/// SerializableColor de fondo de las imagenes...
+		/// Color de fondo de las imagenes...
 		/// </summary>
 		[
 		Bindable(true),
@@ -415,7 +415,7 @@ namespace fenvavik.utils
 			}
 		}
 		/// <summary>
-		/// SerializableColor de fondo de la Seleccion...
+		/// Color de fondo de la Seleccion...
 		/// </summary>
 		[
 		Bindable(true),
@@ -437,7 +437,7 @@ namespace fenvavik.utils
 			}
 		}
 		/// <summary>
-		/// SerializableColor del mouseDrag...
+		/// Color del mouseDrag...
 		/// </summary>
 		[
 		Bindable(true),
@@ -457,7 +457,7 @@ namespace fenvavik.utils
 			}
 		}
 		/// <summary>
-		/// SerializableColor del texto de la informacion de la imagen...
+		/// Color del texto de la informacion de la imagen...
 		/// </summary>
 		[
 		Bindable(true),
@@ -477,7 +477,7 @@ namespace fenvavik.utils
 			}
 		}
 		/// <summary>
-		/// SerializableColor de la linea de la imagen seleccionada...
+		/// Color de la linea de la imagen seleccionada...
 		/// </summary>
 		[
 		Bindable(true),
@@ -497,7 +497,7 @@ namespace fenvavik.utils
 			}
 		}
 		/// <summary>
-		/// SerializableColor de fondo de la imagen seleccionada...
+		/// Color de fondo de la imagen seleccionada...
 		/// </summary>
 		[
 		Bindable(true),
@@ -517,7 +517,7 @@ namespace fenvavik.utils
 			}
 		}
 		/// <summary>
-		/// SerializableColor del texto de cargando imagen...
+		/// Color del texto de cargando imagen...
 		/// </summary>
 		[
 		DescriptionAttribute("Color de texto del texto cargando..."),
@@ -538,7 +538,7 @@ namespace fenvavik.utils
 			}
 		}
 		/// <summary>
-		/// SerializableColor de la linea del borde de la foto...
+		/// Color de la linea del borde de la foto...
 		/// </summary>
 		[
 		DescriptionAttribute("Color de línea del borde de la imagen..."),
@@ -558,7 +558,7 @@ namespace fenvavik.utils
 			}
 		}
 		/// <summary>
-		/// SerializableColor de fondo del texto que hay bajo de la foto seleccionada...
+		/// Color de fondo del texto que hay bajo de la foto seleccionada...
 		/// </summary>
 		[
 		DescriptionAttribute("Color de fondo del nombre de archivo cuando esta la imagen seleccionada."),
@@ -580,7 +580,7 @@ namespace fenvavik.utils
 		#endregion
 		#region Propiedades de La Lista de fotos
 		/// <summary>
-		/// SerializableColor del texto del numero de fotos...
+		/// Color del texto del numero de fotos...
 		/// </summary>
 		[
 		Bindable(true),
@@ -600,7 +600,7 @@ namespace fenvavik.utils
 			}
 		}
 		/// <summary>
-		/// SerializableColor del título...
+		/// Color del título...
 		/// </summary>
 		[
 		Bindable(true),
@@ -660,7 +660,7 @@ namespace fenvavik.utils
 			}
 		}
 		/// <summary>
-		/// SerializableColor de Outline de fotos...
+		/// Color de Outline de fotos...
 		/// </summary>
 		[
 		Bindable(true),
@@ -724,7 +724,7 @@ namespace fenvavik.utils
 
 		#region Propiedades que definen el modo publico del panel del Arbol
 		/// <summary>
-		/// SerializableFont del titulo del panel del Arbol...
+		/// Font del titulo del panel del Arbol...
 		/// </summary>
 		[
 		Bindable(true),
@@ -744,7 +744,7 @@ namespace fenvavik.utils
 			}
 		}
 		/// <summary>
-		/// SerializableColor del titulo del panel del Arbol...
+		/// Color del titulo del panel del Arbol...
 		/// </summary>
 		[
 		Bindable(true),
@@ -785,7 +785,7 @@ namespace fenvavik.utils
 			}
 		}
 		/// <summary>
-		/// SerializableColor del tab del titulo del panel del Arbol...
+		/// Color del tab del titulo del panel del Arbol...
 		/// </summary>
 		[
 		Bindable(true),
@@ -807,7 +807,7 @@ namespace fenvavik.utils
 			}
 		}
 		/// <summary>
-		/// SerializableColor de fondo del cuadro del Arbol...
+		/// Color de fondo del cuadro del Arbol...
 		/// </summary>
 		[
 		Bindable(true),
@@ -827,7 +827,7 @@ namespace fenvavik.utils
 			}
 		}
 		/// <summary>
-		/// SerializableColor del marco del panel del Arbol...
+		/// Color del marco del panel del Arbol...
 		/// </summary>
 		[
 		Bindable(true),
@@ -991,7 +991,7 @@ namespace fenvavik.utils
 			}
 		}
 		/// <summary>
-		/// SerializableFont de los elementos del Arbol...
+		/// Font de los elementos del Arbol...
 		/// </summary>
 		[
 		Bindable(true),
@@ -1012,7 +1012,7 @@ namespace fenvavik.utils
 			}
 		}
 		/// <summary>
-		/// SerializableColor del texto de un elemento del Arbol...
+		/// Color del texto de un elemento del Arbol...
 		/// </summary>
 		[
 		Bindable(true),
@@ -1032,7 +1032,7 @@ namespace fenvavik.utils
 			}
 		}
 		/// <summary>
-		/// SerializableColor de fondo del texto de un elemento del Arbol...
+		/// Color de fondo del texto de un elemento del Arbol...
 		/// </summary>
 		[
 		Bindable(true),
@@ -1052,7 +1052,7 @@ namespace fenvavik.utils
 			}
 		}
 		/// <summary>
-		/// SerializableColor del texto de un elemento expandido del Arbol...
+		/// Color del texto de un elemento expandido del Arbol...
 		/// </summary>
 		[
 		Bindable(true),
@@ -1072,7 +1072,7 @@ namespace fenvavik.utils
 			}
 		}
 		/// <summary>
-		/// SerializableColor de fondo del texto de un elemento expandido del Arbol...
+		/// Color de fondo del texto de un elemento expandido del Arbol...
 		/// </summary>
 		[
 		Bindable(true),
@@ -1092,7 +1092,7 @@ namespace fenvavik.utils
 			}
 		}
 		/// <summary>
-		/// SerializableColor del texto de un elemento seleccionado del Arbol...
+		/// Color del texto de un elemento seleccionado del Arbol...
 		/// </summary>
 		[
 		Bindable(true),
@@ -1112,7 +1112,7 @@ namespace fenvavik.utils
 			}
 		}
 		/// <summary>
-		/// SerializableColor de fondo del texto de un elemento seleccionado del Arbol...
+		/// Color de fondo del texto de un elemento seleccionado del Arbol...
 		/// </summary>
 		[
 		Bindable(true),
@@ -1132,7 +1132,7 @@ namespace fenvavik.utils
 			}
 		}
 		/// <summary>
-		/// SerializableColor del texto de un elemento del Arbol en MouseOver...
+		/// Color del texto de un elemento del Arbol en MouseOver...
 		/// </summary>
 		[
 		Bindable(true),
@@ -1152,7 +1152,7 @@ namespace fenvavik.utils
 			}
 		}
 		/// <summary>
-		/// SerializableColor de fondo del texto de un elemento del Arbol en MouseOver...
+		/// Color de fondo del texto de un elemento del Arbol en MouseOver...
 		/// </summary>
 		[
 		Bindable(true),
@@ -1237,7 +1237,7 @@ namespace fenvavik.utils
 		#endregion
 		#region Propiedades de los diferentes paneles
 		/// <summary>
-		/// SerializableColor de fondo del Panel de botones...
+		/// Color de fondo del Panel de botones...
 		/// </summary>
 		[
 		Bindable(true),
