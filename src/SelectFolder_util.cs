@@ -188,9 +188,9 @@ namespace fenvavik.utils
             }
             if (AllTheNoPics != null)
             {
-                foreach (ImageDisplayInfo b in AllTheNoPics.Values)
+                foreach (ImageDisplayInfo noPicInfo in AllTheNoPics.Values)
                 {
-                    b.Bitmap.Dispose();
+                    noPicInfo.Bitmap.Dispose();
                 }
                 AllTheNoPics.Clear();
             }
@@ -210,11 +210,11 @@ namespace fenvavik.utils
         private void ForceLoadDll(string path)
         {
             string[] files = Directory.GetFiles(path);
-            int x = 0, y = 0;
+            int width = 0, height = 0;
             string exif = null;
             if (files.Length > 0)
             {
-                improc.GetImageInfo(files[0], ref x, ref y, ref exif);
+                improc.GetImageInfo(files[0], ref width, ref height, ref exif);
             }
         }
 
@@ -222,7 +222,7 @@ namespace fenvavik.utils
         {
             string exif = null;
             ImageDisplayInfo info = null;
-            int numThumbsdb = 0;
+            int numReadBeforeThumbsDb = 0;
             // contiene todos los thumbsdb que hay en la carpeta seleccionada para que no se recarguen siempre
             Hashtable buffThumbDB = new Hashtable();
             for (int i = 0; i < numInfos && !end; i++)
@@ -232,26 +232,26 @@ namespace fenvavik.utils
                 // is opened once per run, while the file itself is looked up by its real path. If
                 // the name also appears in a folder name, every occurrence is replaced.
                 string thumbsPath = infos[i].OriginalName.Replace(infos[i].Name, "Thumbs.db");
-                string pathFolder = thumbsPath.ToLower();
+                string thumbsKey = thumbsPath.ToLower();
 
-                ThumbDB tt = null;
+                ThumbDB thumbsDb = null;
 
 
-                if (!buffThumbDB.ContainsKey(pathFolder))
+                if (!buffThumbDB.ContainsKey(thumbsKey))
                 {
                     if (System.IO.File.Exists(thumbsPath))
                     {
-                        tt = new ThumbDB(thumbsPath);
-                        buffThumbDB.Add(pathFolder, tt);
+                        thumbsDb = new ThumbDB(thumbsPath);
+                        buffThumbDB.Add(thumbsKey, thumbsDb);
                     }
                     else
                     {
-                        tt = null;
+                        thumbsDb = null;
                     }
                 }
                 else
                 {
-                    tt = (ThumbDB)buffThumbDB[pathFolder];
+                    thumbsDb = (ThumbDB)buffThumbDB[thumbsKey];
                 }
 
                 if (progressHandler != null)
@@ -330,13 +330,13 @@ namespace fenvavik.utils
                                     // Leemos de Thumbs.db
                                     try
                                     {
-                                        if (tt != null)
+                                        if (thumbsDb != null)
                                         {
                                             // The thumbnail is looked up by file name inside the
                                             // folder's Thumbs.db. It is copied into a new Bitmap
                                             // so the result does not depend on the cache's image
                                             // after it is disposed.
-                                            using (System.Drawing.Image im = tt.GetThumbnailImage(infos[i].Name))
+                                            using (System.Drawing.Image im = thumbsDb.GetThumbnailImage(infos[i].Name))
                                             {
                                                 bits = new System.Drawing.Bitmap(im);
                                                 im.Dispose();
@@ -355,7 +355,7 @@ namespace fenvavik.utils
                                 {
                                     // Counts files whose thumbnail was already obtained before the
                                     // Thumbs.db step.
-                                    numThumbsdb++;
+                                    numReadBeforeThumbsDb++;
                                 }
 
                                 if (bits == null)
@@ -396,10 +396,10 @@ namespace fenvavik.utils
 
                                     info.FocalLength = improc.ObtainFocalLength(path);
 
-                                    int expm = improc.ObtainExposureMode(path);
+                                    int exposureMode = improc.ObtainExposureMode(path);
                                     // EXIF exposure mode values 0, 1 and 2 map to Auto, Manual and
                                     // AutoBracket; any other value becomes Undefined.
-                                    switch (expm)
+                                    switch (exposureMode)
                                     {
                                         case 0:
                                             info.ExposureMode = ExposureModeType.Auto;
@@ -418,10 +418,10 @@ namespace fenvavik.utils
                                             break;
                                     }
                                     info.Aperture = improc.ObtainAperture(path);
-                                    Leadtools.RasterMetadataURational et = improc.ObtainExposureTime(path);
+                                    Leadtools.RasterMetadataURational exposureTime = improc.ObtainExposureTime(path);
                                     // The unsigned numerator and denominator are cast to int, so
                                     // values above int.MaxValue would turn negative.
-                                    info.Exposure = new Rational((int)et.Numerator, (int)et.Denominator);
+                                    info.Exposure = new Rational((int)exposureTime.Numerator, (int)exposureTime.Denominator);
                                     Rational etr = info.Exposure;
                                     string normalize = "";
                                     // Whole exposures print as a plain number, for example 2/1
@@ -430,11 +430,11 @@ namespace fenvavik.utils
                                     // by zero.
                                     if (etr.Denominator != 0)
                                     {
-                                        int rest;
-                                        long size = Math.DivRem(etr.Numerator, etr.Denominator, out rest);
-                                        if (rest == 0)
+                                        int remainder;
+                                        long quotient = Math.DivRem(etr.Numerator, etr.Denominator, out remainder);
+                                        if (remainder == 0)
                                         {
-                                            normalize = size.ToString();
+                                            normalize = quotient.ToString();
                                         }
                                         else
                                         {
@@ -516,26 +516,26 @@ namespace fenvavik.utils
                             // A separate copy with zero size and no EXIF is stored. Later runs
                             // then restore the date, bitmap and size without reading the file
                             // again.
-                            ImageDisplayInfo x = new ImageDisplayInfo();
-                            x.OriginalName = info.OriginalName;
-                            x.Name = info.Name;
-                            x.Bitmap = info.Bitmap;
-                            x.Width = 0;
-                            x.Height = 0;
-                            x.HasExif = false;
-                            x.Date = info.Date;
-                            x.FileSize = info.FileSize;
-                            AllTheNoPics.Add(path, x);
+                            ImageDisplayInfo noPicInfo = new ImageDisplayInfo();
+                            noPicInfo.OriginalName = info.OriginalName;
+                            noPicInfo.Name = info.Name;
+                            noPicInfo.Bitmap = info.Bitmap;
+                            noPicInfo.Width = 0;
+                            noPicInfo.Height = 0;
+                            noPicInfo.HasExif = false;
+                            noPicInfo.Date = info.Date;
+                            noPicInfo.FileSize = info.FileSize;
+                            AllTheNoPics.Add(path, noPicInfo);
 
                             thereAreNewPictures = true;
                         }
                     }
                     else
                     {
-                        ImageDisplayInfo x = (ImageDisplayInfo)AllTheNoPics[path];
-                        info.Date = x.Date;
-                        info.Bitmap = x.Bitmap;
-                        info.FileSize = x.FileSize;
+                        ImageDisplayInfo noPicInfo = (ImageDisplayInfo)AllTheNoPics[path];
+                        info.Date = noPicInfo.Date;
+                        info.Bitmap = noPicInfo.Bitmap;
+                        info.FileSize = noPicInfo.FileSize;
                     }
                 }
                 catch (Exception)
@@ -562,16 +562,16 @@ namespace fenvavik.utils
                         info.Bitmap = (Bitmap)Icons[Ext];
                     }
 
-                    ImageDisplayInfo x = new ImageDisplayInfo();
-                    x.OriginalName = info.OriginalName;
-                    x.Name = info.Name;
-                    x.Bitmap = info.Bitmap;
-                    x.Width = 0;
-                    x.Height = 0;
-                    x.HasExif = false;
-                    x.Date = info.Date;
-                    x.FileSize = info.FileSize;
-                    AllTheNoPics.Add(path, x);
+                    ImageDisplayInfo noPicInfo = new ImageDisplayInfo();
+                    noPicInfo.OriginalName = info.OriginalName;
+                    noPicInfo.Name = info.Name;
+                    noPicInfo.Bitmap = info.Bitmap;
+                    noPicInfo.Width = 0;
+                    noPicInfo.Height = 0;
+                    noPicInfo.HasExif = false;
+                    noPicInfo.Date = info.Date;
+                    noPicInfo.FileSize = info.FileSize;
+                    AllTheNoPics.Add(path, noPicInfo);
 
                     thereAreNewPictures = true;
                 }
