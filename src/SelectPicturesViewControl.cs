@@ -413,7 +413,7 @@ namespace fenvavik.utils
 					{
 						timer = new System.Threading.Timer(delegate(object amount)
 						{
-							this.BeginInvoke(new WaitCallback(this.scrollAmount), amount);
+							this.BeginInvoke(new WaitCallback(this.ScrollBy), amount);
 						}, (e.Y < 0) ? -pixelsDelta : pixelsDelta, 0, 100);
 					}
 				}
@@ -453,7 +453,7 @@ namespace fenvavik.utils
 				if (e.Button == MouseButtons.Left && e.Clicks == 1)
 				{
 					// A drag smaller than 50x50 counts as a click on the cell under the pointer.
-					if (!this.selecting || CorrectMouseMovementThreshold(selectRect))
+					if (!this.selecting || IsBelowDragThreshold(selectRect))
 					{	
 						if (files!=null) 
 						{
@@ -485,15 +485,15 @@ namespace fenvavik.utils
 		{
 			int row = 0;
 			int col = 0;
-			int selected = this.GetPicture(MouseX,MouseY,ref row, ref col) ;
+			int index = this.GetPicture(MouseX,MouseY,ref row, ref col) ;
 			// Empty cells and pictures whose thumbnail is not loaded yet return null and end any
 			// drag selection.
-			if (col>=picsPerRow || selected >= numPics)
+			if (col>=picsPerRow || index >= numPics)
 			{
 				this.selecting = false;
 				return null;
 			}
-			ImageDisplayInfo info = files[selected];
+			ImageDisplayInfo info = files[index];
 			if (info.Bitmap==null)
 			{
 				this.selecting=false;
@@ -566,7 +566,7 @@ namespace fenvavik.utils
 		/// Matches the TimerCallback signature. Once the scroll reaches either end it clamps to
 		/// that end and disposes the timer.
 		/// </summary>
-		private void scrollAmount(object amount)
+		private void ScrollBy(object amount)
 		{
 			
 			int scroll=( int ) amount;
@@ -1071,13 +1071,13 @@ namespace fenvavik.utils
 		/// out on either side: 2→5 covers 3..5, and 5→2 covers 2..4. Indices at or past numPics are
 		/// skipped.
 		/// </summary>
-		private void SelectRange(int firstPic, int lastPic, bool multipleFolders,bool includeFirstPic, bool clearBefore, bool clearPics)
+		private void SelectRange(int firstPic, int lastPic, bool multipleFolders,bool includeFirstPic, bool clearBefore, bool superSticky)
 		{
 			int begin = 0;
 			int end = 0;
 			ImageDisplayInfo info = null;
 			// Only this case honours clearBefore. Other ranges go through SelectSticky, so cells
-			// are toggled unless clearPics is set.
+			// are toggled unless superSticky is set.
 			if (lastPic == firstPic)
 			{
 				if (lastPic < this.numPics)
@@ -1115,18 +1115,18 @@ namespace fenvavik.utils
 					info = files[i];
 					if (info.Bitmap!=null)
 					{
-						// clearPics is passed as superSticky, so true means add-only.
-						this.SelectSticky(info,clearPics);
+						// superSticky makes it add-only.
+						this.SelectSticky(info,superSticky);
 					}
 				}
 			}
 		}
 		private void SelectRange(Rectangle rect,bool multipleFolders)
 		{
-			int xFirst=0;
-			int xLast=0;
-			int yFirst=0;
-			int yLast=0;
+			int firstRow=0;
+			int lastRow=0;
+			int firstCol=0;
+			int lastCol=0;
 			bool superSticky=false;
 			if (this.selectionMode == SelectPicturesSelectionMode.MultipleSelectMultipleFolders ||
 				this.selectionMode ==  SelectPicturesSelectionMode.MultipleSelectOneFolder) 
@@ -1154,26 +1154,25 @@ namespace fenvavik.utils
 				superSticky=true;
 			}
 			// Both corners go through GetPictureWithoutOffset, so selectRect is in content
-			// coordinates. The first ref argument receives the grid row, so xFirst and xLast hold
-			// rows and yFirst and yLast hold columns.
-			this.GetPictureWithoutOffset(rect.X,rect.Y,ref xFirst,ref yFirst);
-			this.GetPictureWithoutOffset(rect.X+rect.Width,rect.Y+rect.Height,ref xLast,ref yLast);
-			if (yFirst<0) yFirst=0;
-			if (xFirst<0) xFirst=0;
+			// coordinates.
+			this.GetPictureWithoutOffset(rect.X,rect.Y,ref firstRow,ref firstCol);
+			this.GetPictureWithoutOffset(rect.X+rect.Width,rect.Y+rect.Height,ref lastRow,ref lastCol);
+			if (firstCol<0) firstCol=0;
+			if (firstRow<0) firstRow=0;
 
 			// A drag that starts right of the last column selects nothing. An end column past it
 			// is clamped to the last column.
-			if (yFirst>=picsPerRow) return;
-			if (yLast>=picsPerRow) yLast=picsPerRow-1;
+			if (firstCol>=picsPerRow) return;
+			if (lastCol>=picsPerRow) lastCol=picsPerRow-1;
 
 			int ini=0;
 			int end=0;
-			int delta = yLast - yFirst;
-			for (int x=xFirst;x<=xLast;x++)
+			int delta = lastCol - firstCol;
+			for (int row=firstRow;row<=lastRow;row++)
 			{
 				// Each grid row adds one contiguous index run. With picsPerRow 3, rows 1..2 and
 				// columns 0..1 this gives indices 3,4 and then 6,7.
-				ini = yFirst + (x * picsPerRow);
+				ini = firstCol + (row * picsPerRow);
 				end = ini + delta;
 				SelectRange(ini,end,multipleFolders,true, false, superSticky);
 			}
@@ -1208,7 +1207,7 @@ namespace fenvavik.utils
 			return col + row * picsPerRow ;
 		}
 
-		private bool CorrectMouseMovementThreshold(Rectangle r)
+		private bool IsBelowDragThreshold(Rectangle r)
 		{
 			return r.Width < 50 && r.Height < 50;
 		}
