@@ -243,30 +243,30 @@ namespace fenvavik.utils
 					break;
 
 				case RepeatingBackground.Vertical:
-					Rectangle tilec = new Rectangle(0, 0, this.Width, img.Height); 
+					Rectangle verticalTile = new Rectangle(0, 0, this.Width, img.Height); 
 					int outerverLoops = (int)Math.Ceiling((double)Height / (double)img.Height); 
 					for (int verLoop = 0; verLoop < outerverLoops; verLoop++) 
 					{ 
-						g.DrawImage(img, tilec); 
-						tilec.Offset(0, img.Height); 
+						g.DrawImage(img, verticalTile); 
+						verticalTile.Offset(0, img.Height); 
 					}
 					break;
 
 				case RepeatingBackground.Both:
-					Rectangle tilecr = new Rectangle(0, 0, img.Width, img.Height); 
+					Rectangle gridTile = new Rectangle(0, 0, img.Width, img.Height); 
 					int outerVerLoops = (int)Math.Ceiling((double)Height / (double)img.Height); 
-					int outerHorLoopsc = (int)Math.Ceiling((double)Width / (double)img.Width); 
+					int gridHorLoops = (int)Math.Ceiling((double)Width / (double)img.Width); 
 					for (int verLoop = 0; verLoop < outerVerLoops; verLoop++) 
 					{ 
-						for (int horLoop = 0; horLoop < outerHorLoopsc; horLoop++) 
+						for (int horLoop = 0; horLoop < gridHorLoops; horLoop++) 
 						{ 
-							g.DrawImage(img, tilecr); 
-							tilecr.Offset(img.Width, 0); 
+							g.DrawImage(img, gridTile); 
+							gridTile.Offset(img.Width, 0); 
 						} 
 						// Drops one tile height and returns X to 0 before the next row; without
 						// the reset each row would start off the right edge.
-						tilecr.Offset(0, img.Height); 
-						tilecr.X = 0; 
+						gridTile.Offset(0, img.Height); 
+						gridTile.X = 0; 
 					}
 					break;
 			}
