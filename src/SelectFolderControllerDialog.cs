@@ -508,11 +508,11 @@ namespace fenvavik.utils
 			AddAndPersonalizeNode(root, "MyDocuments", LocaleMyDocuments, AppTreeMyDocuments, false);
 			UltraTreeNode myPC = AddAndPersonalizeNode(root, "MyPC", LocaleMyPC, AppTreeMyPC, true);
 			
-			Unit[] units = Unit.GetAvailableUnits();
+			Unit[] availableUnits = Unit.GetAvailableUnits();
 			string key;
 			string text;
 
-			foreach(Unit unit in units)
+			foreach(Unit unit in availableUnits)
 			{
 				// Hashtable.Add throws if two units report the same drive letter. The key and
 				// value recorded here are what CheckForNewUnits later compares against.
@@ -547,10 +547,10 @@ namespace fenvavik.utils
 
 			myPC.Expanded = true;
 
-			string mydocsroot = Environment.GetFolderPath( Environment.SpecialFolder.DesktopDirectory );
+			string desktopDir = Environment.GetFolderPath( Environment.SpecialFolder.DesktopDirectory );
 			// This lists the desktop folder on disk. Its subfolders hang directly under the
 			// Desktop root, keyed by full path.
-			string[] paths = Directory.GetDirectories(mydocsroot);
+			string[] paths = Directory.GetDirectories(desktopDir);
 			foreach(string path in paths)
 			{
 					root.Nodes.Add(path, Path.GetFileName(path));
@@ -564,14 +564,14 @@ namespace fenvavik.utils
 			if(myPC == null)
 				return;
  
-			Unit[] units = Unit.GetAvailableUnits();
+			Unit[] availableUnits = Unit.GetAvailableUnits();
 			string key, text;
-			Hashtable tmp = new Hashtable();
-			// tmp collects the units present now. Each one found is also removed from this.units,
+			Hashtable newUnits = new Hashtable();
+			// newUnits collects the units present now. Each one found is also removed from this.units,
 			// so after the loop this.units holds only the units that have disappeared.
-			foreach(Unit unit in units)
+			foreach(Unit unit in availableUnits)
 			{
-				tmp.Add(unit.DriveLetter, unit.Type);
+				newUnits.Add(unit.DriveLetter, unit.Type);
 				if(this.units.ContainsKey(unit.DriveLetter) )
 				{
 					this.units.Remove(unit.DriveLetter);
@@ -613,15 +613,15 @@ namespace fenvavik.utils
 
 			// Removes the tree nodes of the units that disappeared. The current set then becomes
 			// the baseline for the next rescan.
-			foreach(string unit in this.units.Keys)
+			foreach(string driveLetter in this.units.Keys)
 			{
-				node = form.treeControl.tree.GetNodeByKey(unit);
+				node = form.treeControl.tree.GetNodeByKey(driveLetter);
 				if(node != null)
 				{
 					node.Remove();
 				}
 			}
-			this.units = tmp;
+			this.units = newUnits;
 
 		}
 
@@ -743,7 +743,7 @@ namespace fenvavik.utils
 		}
 		private void SelectNode(UltraTreeNode t)
 		{
-			bool showOnlyImages = false;
+			bool isMyDocuments = false;
 			if(Directory.Exists(t.Key) || t.Key == "Desktop" || t.Key == "MyDocuments" || t.Key == "MyPC")
 			{
 				string dir = t.Key;
@@ -763,7 +763,7 @@ namespace fenvavik.utils
 						// Pictures subfolders get their own icons, compared by exact path string
 						// against the values read in the constructor.
 						dir = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
-						showOnlyImages = true;
+						isMyDocuments = true;
 					}
 					else
 						if(t.Key == "MyPC")
@@ -782,7 +782,7 @@ namespace fenvavik.utils
 					t.Nodes.Clear();
 					foreach(string path in dirs)
 					{
-                        if (showOnlyImages)
+                        if (isMyDocuments)
                         {
                             if (path == myMusicPath)
                             {

@@ -467,12 +467,12 @@ namespace fenvavik.utils
 		/// <param name="paths">String array wth the paths</param>
 		public void GetSelectedPaths(out string[] paths)
 		{
-			Hashtable myHash = form.selectPicturesViewControl1.SelectedPics;
+			Hashtable selectedPics = form.selectPicturesViewControl1.SelectedPics;
 			// The Hashtable's key order is not defined, so paths are not returned in selection
 			// order.
-			paths = new string[myHash.Keys.Count];
+			paths = new string[selectedPics.Keys.Count];
 			int i = 0;
-			foreach (string path in myHash.Keys)
+			foreach (string path in selectedPics.Keys)
 			{
 				paths[i] = path;
 				i++;
@@ -486,16 +486,16 @@ namespace fenvavik.utils
 		/// <param name="bitmaps">Bitmaps of the images</param>
 		public void GetSelectedPathsAndBitmaps(out string[] paths, out Bitmap[] bitmaps)
 		{
-			Hashtable myHash = form.selectPicturesViewControl1.SelectedPics;
-			paths = new string[myHash.Keys.Count];
-			bitmaps = new Bitmap[myHash.Keys.Count];
+			Hashtable selectedPics = form.selectPicturesViewControl1.SelectedPics;
+			paths = new string[selectedPics.Keys.Count];
+			bitmaps = new Bitmap[selectedPics.Keys.Count];
 			int i = 0;
-			foreach (string path in myHash.Keys)
+			foreach (string path in selectedPics.Keys)
 			{
 				paths[i] = path;
 				// Each bitmap is cloned so the caller gets its own copy, separate from the view's
 				// selected pictures.
-				bitmaps[i] = (Bitmap)((Bitmap)myHash[path]).Clone();
+				bitmaps[i] = (Bitmap)((Bitmap)selectedPics[path]).Clone();
 				i++;
 			}
 
@@ -692,14 +692,14 @@ namespace fenvavik.utils
 
 		private UltraTreeNode AddAndPersonalizeNode(UltraTreeNode root,string Key,string Text,System.Drawing.Bitmap NodeIcon,bool Expanded)
 		{
-			UltraTreeNode mypc = root.Nodes.Add(Key,Text);
-			mypc.Override.NodeAppearance.Image = NodeIcon;
-			mypc.Override.SelectedNodeAppearance.Image = NodeIcon;
-			mypc.Override.ExpandedNodeAppearance.Image = NodeIcon;
-			mypc.Override.HotTrackingNodeAppearance.Image = NodeIcon;			
-			mypc.Expanded = Expanded;
+			UltraTreeNode node = root.Nodes.Add(Key,Text);
+			node.Override.NodeAppearance.Image = NodeIcon;
+			node.Override.SelectedNodeAppearance.Image = NodeIcon;
+			node.Override.ExpandedNodeAppearance.Image = NodeIcon;
+			node.Override.HotTrackingNodeAppearance.Image = NodeIcon;			
+			node.Expanded = Expanded;
 
-			return mypc;
+			return node;
 		}
 
 		private string[] GetFiles(string path)
@@ -812,19 +812,19 @@ namespace fenvavik.utils
 			string[] dirs = System.IO.Directory.GetDirectories(dir);
 
 			//Delete old ones if needed
-			ArrayList myDir = new ArrayList();
+			ArrayList nodesToRemove = new ArrayList();
 			foreach(UltraTreeNode node in desktop.Nodes)
 			{
 				// MyPC and MyDocuments are fixed children of the Desktop; every other child is a
 				// folder and is rebuilt from disk.
 				if (node.Key != "MyPC" && node.Key != "MyDocuments")
 				{
-					myDir.Add(node);
+					nodesToRemove.Add(node);
 				}
 			}
 			// Nodes are gathered first and removed afterwards, because changing the collection
 			// inside the foreach over it would throw.
-			foreach(UltraTreeNode node in myDir)
+			foreach(UltraTreeNode node in nodesToRemove)
 			{
 				desktop.Nodes.Remove(node);
 			}
@@ -848,7 +848,7 @@ namespace fenvavik.utils
 
 		private void SelectNode(UltraTreeNode t)
 		{
-			bool docs = false;
+			bool isMyDocuments = false;
 
 			// Real folders use their full path as the node key; the three special nodes use fixed
 			// keys, so both kinds must be accepted here.
@@ -867,7 +867,7 @@ namespace fenvavik.utils
 				if (t.Key == "MyDocuments")
 				{
 					dir = System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments);
-					docs = true;
+					isMyDocuments = true;
 				}
 				if (t.Key == "MyPC")
 				{
@@ -884,7 +884,7 @@ namespace fenvavik.utils
 					t.Nodes.Clear();
 					foreach(string mdir in dirs)
 					{
-						if (docs)
+						if (isMyDocuments)
 						{
 							if (mdir == myMusicPath)
 							{
@@ -938,48 +938,48 @@ namespace fenvavik.utils
 					return;
 				
 				lastSelectedPath = path;
-				string[] nodes = path.Split(System.IO.Path.DirectorySeparatorChar);
-				UltraTreeNode rootNode = null;
+				string[] pathParts = path.Split(System.IO.Path.DirectorySeparatorChar);
+				UltraTreeNode currentNode = null;
 				UltraTreeNode tmpNode = null;
 
 				
-				if (nodes.Length > 0)
+				if (pathParts.Length > 0)
 				{
-					rootNode = form.treeControl.tree.GetNodeByKey(nodes[0] + Path.DirectorySeparatorChar);
+					currentNode = form.treeControl.tree.GetNodeByKey(pathParts[0] + Path.DirectorySeparatorChar);
 				}
 				// Only the drive root is looked up by key with its trailing separator; deeper
 				// nodes use keys without one. For "C:\Photos\2010" the drive key is "C:\", then
 				// "C:\Photos" and "C:\Photos\2010" are found or created one level at a time.
-				for (int i = 1; i < nodes.Length && rootNode != null;i++)
+				for (int i = 1; i < pathParts.Length && currentNode != null;i++)
 				{
 					string rpath = string.Empty;
 					for(int j = 0; j <= i; j++)
 					{
-						rpath += nodes[j] + Path.DirectorySeparatorChar;
+						rpath += pathParts[j] + Path.DirectorySeparatorChar;
 					}
 					// Drops the trailing separator added by the inner loop, so "C:\Photos\"
 					// becomes "C:\Photos", matching the keys that Directory.GetDirectories gives
 					// to folder nodes.
 					rpath = rpath.Substring(0,rpath.Length-1);
 					
-					rootNode.Expanded = true;
+					currentNode.Expanded = true;
 					if ((tmpNode = form.treeControl.tree.GetNodeByKey(rpath)) == null)
 					{
 						// A missing level is created under the previous node, so the chain always
 						// ends at the target folder even if that branch was never expanded.
-						rootNode = rootNode.Nodes.Add(rpath,nodes[i]);						
+						currentNode = currentNode.Nodes.Add(rpath,pathParts[i]);						
 					}
 					else
 					{
-						rootNode = tmpNode;
+						currentNode = tmpNode;
 					}
 				}
 				// If the drive root was not found, nothing is selected, but the files are still
 				// listed.
-				if (rootNode != null)
+				if (currentNode != null)
 				{
-					rootNode.Expanded = true;
-					rootNode.Selected = true;
+					currentNode.Expanded = true;
+					currentNode.Selected = true;
 				}
 				this.form.buttonLeft1.Enabled = false;
 				form.selectPicturesViewControl1.Paths = GetFiles(path);
