@@ -587,17 +587,17 @@ namespace fenvavik.utils
 		public void GetSelectedPaths(out string[] paths)
 		{
 			IDictionaryEnumerator dicEnum = form.selectPicturesViewControl1.SelectedPics.GetEnumerator();
-			Int32 iValue = 0;
+			Int32 existingCount = 0;
 
 			while (dicEnum.MoveNext())
 			{
 				if (File.Exists(dicEnum.Key as string))
 				{
-					iValue++;
+					existingCount++;
 				}
 			}
 
-			paths = new string[iValue];
+			paths = new string[existingCount];
 
 			dicEnum.Reset();
 			Int32 i = 0;
@@ -618,18 +618,18 @@ namespace fenvavik.utils
 		public void GetSelectedPathsAndBitmaps(out string[] paths, out Bitmap[] bitmaps)
 		{
 			IDictionaryEnumerator dicEnum = form.selectPicturesViewControl1.SelectedPics.GetEnumerator();
-			Int32 iValue = 0;
+			Int32 existingCount = 0;
 
 			while (dicEnum.MoveNext())
 			{
 				if (File.Exists(dicEnum.Key as string))
 				{
-					iValue++;
+					existingCount++;
 				}
 			}
 
-			paths = new string[iValue];
-			bitmaps = new Bitmap[iValue];
+			paths = new string[existingCount];
+			bitmaps = new Bitmap[existingCount];
 
 			dicEnum.Reset();
 			Int32 i = 0;
@@ -852,8 +852,8 @@ namespace fenvavik.utils
 					units.Remove(u.DriveLetter);
 				}
 				driveLetter = u.DriveLetter;
-				UltraTreeNode btn = GetNodeByTag(null, driveLetter);
-				if(btn == null)
+				UltraTreeNode unitNode = GetNodeByTag(null, driveLetter);
+				if(unitNode == null)
 				{
 					description = u.Description;
 					if(description != string.Empty)
@@ -893,16 +893,16 @@ namespace fenvavik.utils
 					{
 						description = driveLetter;
 					}
-					btn.Text = description;
+					unitNode.Text = description;
 				}
 			}
 			// Check if there were any removed units
 			foreach(string key in units.Keys)
 			{
-				UltraTreeNode btn = GetNodeByTag(null, key);
-				if(btn!=null)
+				UltraTreeNode unitNode = GetNodeByTag(null, key);
+				if(unitNode!=null)
 				{
-					btn.Remove();
+					unitNode.Remove();
 				}
 			}
 
@@ -996,21 +996,21 @@ namespace fenvavik.utils
 			Hashtable bmps = form.selectPicturesViewControl1.SelectedPics;
 			if(bmps!=null && bmps.Count > 0)
 			{
-				ArrayList ar = new ArrayList();
+				ArrayList existingPaths = new ArrayList();
 				IDictionaryEnumerator dicEnum = bmps.GetEnumerator();
 				while(dicEnum.MoveNext())
 				{
 					if(File.Exists(dicEnum.Key as string))
 					{
-						ar.Add(dicEnum.Key as string);
+						existingPaths.Add(dicEnum.Key as string);
 					}
 				}
-				if(ar == null || ar.Count == 0)
+				if(existingPaths == null || existingPaths.Count == 0)
 				{
 					MessageBox.Show(null, locales.LocaleAllImagesInvalid, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					return;
 				}
-				else if(ar.Count != bmps.Count)
+				else if(existingPaths.Count != bmps.Count)
 				{
 					if(MessageBox.Show(null, locales.LocaleAnyImagesInvalid, "Error", MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.No)
 						return;
@@ -1082,12 +1082,12 @@ namespace fenvavik.utils
 				desktop.Nodes.Remove(tn);
 			}
 			// reload desktop new subtree
-			foreach(string da in desktopDirs)
+			foreach(string desktopDir in desktopDirs)
 			{
-				if(!desktop.Nodes.Exists(da))
+				if(!desktop.Nodes.Exists(desktopDir))
 				{
-					UltraTreeNode tn = desktop.Nodes.Add(desktop.Key + da, Path.GetFileName(da));
-					tn.Tag = da;
+					UltraTreeNode tn = desktop.Nodes.Add(desktop.Key + desktopDir, Path.GetFileName(desktopDir));
+					tn.Tag = desktopDir;
 				}
 			}
 			if(desktopDirs.Length > 0)
