@@ -13,7 +13,7 @@ namespace fenvavik.utils.Example
 	/// </summary>
 	static class Program
 	{
-		static readonly string[] Pictures = { "jpg", "jpeg", "png", "bmp", "gif" };
+		static readonly string[] PictureExtensions = { "jpg", "jpeg", "png", "bmp", "gif" };
 
 		[STAThread]
 		static int Main(string[] args)
@@ -33,7 +33,7 @@ namespace fenvavik.utils.Example
 			{
 				case "dialog":
 					SelectFolderControllerDialog dialog = new SelectFolderControllerDialog(here, here,
-						new SelectFolderLocalization(), Load<SelectFolderAppearance>(here, "theme.xml"), mode, Pictures);
+						new SelectFolderLocalization(), Load<SelectFolderAppearance>(here, "theme.xml"), mode, PictureExtensions);
 					dialog.InitialPath = folder;
 					if (dialog.ShowDialog() == DialogResult.OK)
 						dialog.GetSelectedPaths(out chosen);
@@ -42,7 +42,7 @@ namespace fenvavik.utils.Example
 
 				case "nobanner":
 					SelectFolderControllerDialog2 noBanner = new SelectFolderControllerDialog2(here,
-						new SelectFolderLocalization(), mode, Pictures);
+						new SelectFolderLocalization(), mode, PictureExtensions);
 					noBanner.InitialPath = folder;
 					noBanner.OnRight1Click += delegate { noBanner.GetSelectedPaths(out chosen); Application.ExitThread(); };
 					noBanner.OnRight2Click += delegate { Application.ExitThread(); };
@@ -53,7 +53,7 @@ namespace fenvavik.utils.Example
 
 				case "embedded":
 					SelectFolderControllerNew embedded = new SelectFolderControllerNew(here, here,
-						new SelectFolderLocalizationNew(), Load<SelectFolderAppearanceNew>(here, "themeNew.xml"), mode, Pictures);
+						new SelectFolderLocalizationNew(), Load<SelectFolderAppearanceNew>(here, "themeNew.xml"), mode, PictureExtensions);
 					Form host = new Form();
 					host.Size = new System.Drawing.Size(1100, 750);
 					embedded.Control.Dock = DockStyle.Fill;

@@ -16,27 +16,27 @@ namespace fenvavik.utils.Tests
 static class ExifJpeg
 {
 	// One IFD entry: tag, TIFF type (2 ASCII, 3 SHORT, 4 LONG, 5 RATIONAL), count, value bytes.
-	class E { public ushort Tag, Type; public uint Count; public byte[] V; }
-	static E Ascii(ushort t, string s) => new E { Tag = t, Type = 2, Count = (uint)s.Length + 1, V = Encoding.ASCII.GetBytes(s.Length % 2 == 0 ? s + "\0\0" : s + "\0") };
-	static E Short(ushort t, ushort v) => new E { Tag = t, Type = 3, Count = 1, V = BitConverter.GetBytes(v) };
-	static E Long(ushort t, uint v) => new E { Tag = t, Type = 4, Count = 1, V = BitConverter.GetBytes(v) };
-	static E Rat(ushort t, uint n, uint d) => new E { Tag = t, Type = 5, Count = 1, V = BitConverter.GetBytes(n).Concat(BitConverter.GetBytes(d)).ToArray() };
+	class IfdEntry { public ushort Tag, Type; public uint Count; public byte[] Value; }
+	static IfdEntry Ascii(ushort t, string s) => new IfdEntry { Tag = t, Type = 2, Count = (uint)s.Length + 1, Value = Encoding.ASCII.GetBytes(s.Length % 2 == 0 ? s + "\0\0" : s + "\0") };
+	static IfdEntry Short(ushort t, ushort v) => new IfdEntry { Tag = t, Type = 3, Count = 1, Value = BitConverter.GetBytes(v) };
+	static IfdEntry Long(ushort t, uint v) => new IfdEntry { Tag = t, Type = 4, Count = 1, Value = BitConverter.GetBytes(v) };
+	static IfdEntry Rat(ushort t, uint n, uint d) => new IfdEntry { Tag = t, Type = 5, Count = 1, Value = BitConverter.GetBytes(n).Concat(BitConverter.GetBytes(d)).ToArray() };
 
-	static int Size(List<E> ifd) => 6 + 12 * ifd.Count + ifd.Where(e => e.V.Length > 4).Sum(e => e.V.Length);
+	static int Size(List<IfdEntry> ifd) => 6 + 12 * ifd.Count + ifd.Where(e => e.Value.Length > 4).Sum(e => e.Value.Length);
 
 	// Writes the IFD that starts at TIFF offset 'start', followed by its long values.
-	static void Write(BinaryWriter w, List<E> ifd, int start, uint next)
+	static void Write(BinaryWriter w, List<IfdEntry> ifd, int start, uint next)
 	{
 		int data = start + 6 + 12 * ifd.Count;
 		w.Write((ushort)ifd.Count);
-		foreach (E e in ifd.OrderBy(e => e.Tag))
+		foreach (IfdEntry e in ifd.OrderBy(e => e.Tag))
 		{
 			w.Write(e.Tag); w.Write(e.Type); w.Write(e.Count);
-			if (e.V.Length > 4) { w.Write((uint)data); data += e.V.Length; }
-			else w.Write(e.V.Concat(new byte[4 - e.V.Length]).ToArray());
+			if (e.Value.Length > 4) { w.Write((uint)data); data += e.Value.Length; }
+			else w.Write(e.Value.Concat(new byte[4 - e.Value.Length]).ToArray());
 		}
 		w.Write(next);
-		foreach (E e in ifd.OrderBy(e => e.Tag)) if (e.V.Length > 4) w.Write(e.V);
+		foreach (IfdEntry e in ifd.OrderBy(e => e.Tag)) if (e.Value.Length > 4) w.Write(e.Value);
 	}
 
 	static byte[] Jpeg(int w, int h, Color c)
@@ -58,14 +58,14 @@ static class ExifJpeg
 	public static void Create(string path, int width, int height, ushort orientation = 0, ushort exposureMode = 0)
 	{
 		byte[] thumb = Jpeg(40, 30, Color.Red);
-		var ifd0 = new List<E> { Ascii(0x010F, "Canon"), Ascii(0x0110, "Canon EOS Test"), Ascii(0x0132, "2004:05:06 07:08:09"), Long(0x8769, 0) };
+		var ifd0 = new List<IfdEntry> { Ascii(0x010F, "Canon"), Ascii(0x0110, "Canon EOS Test"), Ascii(0x0132, "2004:05:06 07:08:09"), Long(0x8769, 0) };
 		if (orientation != 0) ifd0.Add(Short(0x0112, orientation));
-		var exif = new List<E> { Rat(0x829A, 1, 250), Rat(0x829D, 28, 10), Short(0x8822, 2), Ascii(0x9003, "2004:05:06 07:08:09"),
+		var exif = new List<IfdEntry> { Rat(0x829A, 1, 250), Rat(0x829D, 28, 10), Short(0x8822, 2), Ascii(0x9003, "2004:05:06 07:08:09"),
 			Ascii(0x9004, "2004:05:06 07:08:10"), Short(0x9207, 5), Short(0x9209, 0x19), Rat(0x920A, 50, 1), Short(0xA402, exposureMode) };
-		var ifd1 = new List<E> { Short(0x0103, 6), Long(0x0201, 0), Long(0x0202, (uint)thumb.Length) };
+		var ifd1 = new List<IfdEntry> { Short(0x0103, 6), Long(0x0201, 0), Long(0x0202, (uint)thumb.Length) };
 		int exifAt = 8 + Size(ifd0), ifd1At = exifAt + Size(exif), thumbAt = ifd1At + Size(ifd1);
-		ifd0.Single(e => e.Tag == 0x8769).V = BitConverter.GetBytes((uint)exifAt);
-		ifd1.Single(e => e.Tag == 0x0201).V = BitConverter.GetBytes((uint)thumbAt);
+		ifd0.Single(e => e.Tag == 0x8769).Value = BitConverter.GetBytes((uint)exifAt);
+		ifd1.Single(e => e.Tag == 0x0201).Value = BitConverter.GetBytes((uint)thumbAt);
 
 		MemoryStream tiff = new MemoryStream();
 		BinaryWriter w = new BinaryWriter(tiff);
